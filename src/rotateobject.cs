@@ -1,0 +1,126 @@
+using UnityEngine;
+
+/// <summary>
+/// Rotates this transform from touch drags and arrow keys.
+/// </summary>
+public class rotateobject : MonoBehaviour {
+
+	private float speed;
+	private float speed1;
+	public Camera maincamera;
+	Rect myRect;
+	Rect myRect1;
+	Event e;
+	Event e1;
+    private float SPEED = 12f;
+
+	void OnGUI()
+	{
+	}
+	// Update is called once per frame
+	void Update () 
+	{
+		
+		e = Event.current;
+		e1 = Event.current;
+
+
+		// Touches inside these two bottom-corner rectangles are ignored. On a 1920x1080 screen the
+		// left one is 384x360 and the right one is about 1129x270.
+		float screenWidth = Screen.width / 5f;  
+		float screenHeight = Screen.height / 3f; 
+		myRect = new Rect (0, Screen.height - screenHeight, screenWidth, screenHeight); 
+
+		float screenWidth1 = Screen.width / 1.7f;  
+		float screenHeight1 = Screen.height / 4f; 
+		myRect1 = new Rect (Screen.width - screenWidth1, Screen.height - screenHeight1, screenWidth1, screenHeight1); 
+
+		if(Input.touchCount>0)
+		{
+			if (Input.GetTouch (0).phase == TouchPhase.Moved) 
+			{
+				if (!myRect.Contains (e.mousePosition)
+				    && !myRect1.Contains (e1.mousePosition))
+				    	{
+					Touch touch = Input.GetTouch(0);
+					Vector2 deltaPos = Input.GetTouch(0).deltaPosition;
+	                  if (maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15)
+                      {
+                           speed = SPEED ;
+                           speed1 = SPEED;
+                      }
+                     else
+                      {
+                           speed = SPEED;
+                           speed1 = SPEED;
+                      }
+					// A drag is scaled by frame time and then by SPEED 12. For example, a 50 px
+					// drag over a 0.02 s frame gives 50 * 0.02 * 12 = 12 degrees. Vertical drag is
+					// negated on pitch.
+					deltaPos.y = deltaPos.y*Time.deltaTime;
+					deltaPos.x = deltaPos.x*Time.deltaTime;
+                       
+					transform.Rotate(-deltaPos.y*speed1,deltaPos.x*speed,0);
+					float x = transform.rotation.z;
+					if (x >= 0) 
+					{
+						x = 0f;
+					}
+				}
+			}
+		}
+		// A second finger dragging also rotates the view while the first is held. The corner
+		// rectangles are not checked for it.
+		if (Input.touchCount>1) 
+		{
+			if (Input.GetTouch (0).phase == TouchPhase.Moved || Input.GetTouch (0).phase == TouchPhase.Stationary) 
+			{
+				if (Input.GetTouch (1).phase == TouchPhase.Moved) 
+				{
+				
+					Touch touch = Input.GetTouch(1);
+					Vector2 deltaPos = Input.GetTouch(1).deltaPosition;
+                          
+                     if (maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15)
+                     {
+                     speed = SPEED;
+                     speed1 = SPEED;
+                     }
+                    else
+                     {
+                     speed = SPEED;
+                     speed1 = SPEED;
+				    }
+
+					deltaPos.y = deltaPos.y*Time.deltaTime;
+					deltaPos.x = deltaPos.x*Time.deltaTime;
+                              
+					transform.Rotate(-deltaPos.y*speed1,deltaPos.x*speed,0);
+					float x = transform.rotation.z;
+					if (x >= 0) 
+					{
+						x = 0f;
+					}
+				}
+			}
+		}
+        // direction wise rotate
+		if (Input.GetKey ("left"))
+		{
+			transform.Rotate (0f, -1f, 0f);
+		}
+		if (Input.GetKey ("right"))
+		{
+			transform.Rotate (0f, 1f, 0f);
+		}
+		if (Input.GetKey ("up"))
+		{
+			transform.Rotate (1f, 0f, 0f);
+		}
+		if (Input.GetKey ("down"))
+		{
+			transform.Rotate (-1f, 0f, 0f);
+		}
+
+	}
+}

@@ -9,7 +9,7 @@ public class ShotRocat : MonoBehaviour
     Transform player;
     float CorrentDist;
     int FireTime;
-    Transform Air_Strick_Point;
+    public Transform Air_Strick_Point;
     // Start is called before the first frame update
     void Start()
     {
@@ -20,7 +20,7 @@ public class ShotRocat : MonoBehaviour
     void Update()
     {
        // Behaviour depends on the PlayerPrefs key "Map". On map 2 it faces Air_Strick_Point, which
-       // is assigned nowhere in this class.
+       // the scene sets.
        if(PlayerPrefs.GetInt("Map") == 2)
         {
             transform.LookAt(Air_Strick_Point);

@@ -92,14 +92,19 @@ public static class Program
 		Engine.EndFrame();
 	}
 
-	/// <summary>A bullet reaches the object: OnTriggerEnter on each of its behaviours.</summary>
 	static void Hit(string name)
 	{
 		GameObject target = GameObject.Find(name);
 		if (target == null) {
 			Console.WriteLine("no active object named " + name);
-			return;
+		} else {
+			Hit(target);
 		}
+	}
+
+	/// <summary>A bullet reaches the object: OnTriggerEnter on each of its behaviours.</summary>
+	public static void Hit(GameObject target)
+	{
 		GameObject bullet = Engine.Prefab("Bullet");
 		bullet.tag = "Bullet";
 		target.SendMessage("OnTriggerEnter", bullet.AddComponent<Collider>());

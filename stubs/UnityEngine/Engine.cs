@@ -23,10 +23,9 @@ namespace UnityEngine
 		/// <summary>A fresh run: no objects, no saved prefs, time and sound as at launch.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in objects) {
+			foreach (GameObject go in objects.ToList()) {
 				Kill(go);
 			}
-			objects.Clear();
 			doomed.Clear();
 			timed.Clear();
 			sceneToLoad = null;

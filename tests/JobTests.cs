@@ -377,7 +377,7 @@ public class JobTests
 		Run("Play", "pref Map 3", "wait 0.02");
 		Transform launcher = Object("Rocket_Launcher").transform;
 		Vector3 toPlayer = Scenes.PlayerPosition - launcher.position;
-		Assert.Equal(0f, Vector3.Distance(launcher.forward, toPlayer / toPlayer.magnitude), 3);
+		Assert.Equal(0f, Vector3.Distance(launcher.forward, toPlayer * (1f / toPlayer.magnitude)), 3);
 		Assert.Equal(1, Count("Rocket(Clone)"));
 		Do("wait 5.9");
 		Assert.Equal(1, Count("Rocket(Clone)"));
@@ -386,9 +386,9 @@ public class JobTests
 
 		Run("Play", "pref Map 2", "wait 0.02", "click BT_Air_Strick_Click", "wait 0.02");
 		Vector3 toPoint = Object("Air_Strick_Point").transform.position - launcher.position;
-		Assert.Equal(0f, Vector3.Distance(Object("Rocket_Launcher").transform.forward, toPoint / toPoint.magnitude), 3);
+		Assert.Equal(0f, Vector3.Distance(Object("Rocket_Launcher").transform.forward, toPoint * (1f / toPoint.magnitude)), 3);
 		Vector3 velocity = Get<Rigidbody>("Rocket(Clone)").velocity;
-		Assert.Equal(0f, Vector3.Distance(velocity / velocity.magnitude, toPoint / toPoint.magnitude), 3);
+		Assert.Equal(0f, Vector3.Distance(velocity * (1f / velocity.magnitude), toPoint * (1f / toPoint.magnitude)), 3);
 	}
 
 	[Fact]

@@ -137,7 +137,10 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>A sound device that plays nothing: each Play and Stop prints a line naming the clip.</summary>
+	/// <summary>
+	/// A sound device that plays nothing: each Play and Stop prints a line naming the clip. A clip has
+	/// no length here, so only a looping one is still playing after Play.
+	/// </summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
@@ -146,7 +149,7 @@ namespace UnityEngine
 
 		public void Play()
 		{
-			isPlaying = true;
+			isPlaying = loop;
 			Console.WriteLine("sound: play " + clip.name + (loop ? " (loop)" : ""));
 		}
 

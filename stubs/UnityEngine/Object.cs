@@ -54,7 +54,7 @@ namespace UnityEngine
 			}
 		}
 
-		public bool active { get { return activeSelf; } set { SetActive(value); } }
+		public bool active { get { return activeSelf; } }
 
 		public void SetActive(bool value)
 		{
@@ -92,7 +92,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 
 		/// <summary>The copy Instantiate makes: every field value, shared references fixed up by the engine.</summary>

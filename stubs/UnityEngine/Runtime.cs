@@ -14,7 +14,6 @@ namespace UnityEngine
 
 	public enum TouchPhase
 	{
-		Began,
 		Moved,
 		Stationary
 	}

@@ -9,10 +9,8 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		string objectName;
+		public string name;
 		internal bool destroyed;
-
-		public virtual string name { get { return objectName; } set { objectName = value; } }
 
 		static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 

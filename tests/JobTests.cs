@@ -163,23 +163,12 @@ public class JobTests
 	{
 		Run("Play", "pref GRAND_LEVEL 1", "pref Map_1_Level_UnLock 1", "wait 0.02", "click Wave_1_Complet_Click", "click Change_Gun", "click Change_Gun", "click Change_Gun");
 		foreach (string screen in new[] { "BT_Wave_2_Complet", "BT_Wave_3_Complet" }) {
-			while (!On(screen)) {
-				foreach (GameObject zombie in GameObject.FindGameObjectsWithTag("ENEMY")) {
-					Hit(zombie, 2);
-				}
-				Do("wait 1");
-			}
+			KillUntil(screen);
 			Assert.Empty(GameObject.FindGameObjectsWithTag("ENEMY"));
 			Do("click " + screen.Replace("BT_", "") + "_Click");
 			Assert.Equal("0", Get<Text>("Kill_Count").text);
 		}
-		string printed = "";
-		while (!On("Level_Complet_Alert")) {
-			foreach (GameObject zombie in GameObject.FindGameObjectsWithTag("ENEMY")) {
-				Hit(zombie, 2);
-			}
-			printed += Do("wait 1");
-		}
+		string printed = KillUntil("Level_Complet_Alert");
 		Assert.Contains("ad: interstitial shown", printed);
 		Assert.Equal("20", Get<Text>("Level_Complet_Kill").text);
 		Assert.Equal(3, PlayerPrefs.GetInt("Star_1"));
@@ -192,6 +181,19 @@ public class JobTests
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(1f, Get<Image>("Player_Blood").fillAmount);
 		Assert.Equal(1, Count("Small_Zombi_Girl_1(Clone)"));
+	}
+
+	/// <summary>Shoots every live zombie with two sniper hits each second until the screen shows.</summary>
+	static string KillUntil(string screen)
+	{
+		string printed = "";
+		while (!On(screen)) {
+			foreach (GameObject zombie in GameObject.FindGameObjectsWithTag("ENEMY")) {
+				Hit(zombie, 2);
+			}
+			printed += Do("wait 1");
+		}
+		return printed;
 	}
 
 	[Fact]

@@ -47,7 +47,7 @@ namespace UnityEngine
 
 		internal static void Add(GameObject go) { go.inScene = true; objects.Add(go); }
 
-		internal static IEnumerable<GameObject> Active() { return objects.Where(go => go.activeSelf && !go.destroyed); }
+		internal static IEnumerable<GameObject> Active() { return objects.Where(go => go.activeSelf); }
 
 		static List<MonoBehaviour> Behaviours() { return Active().SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList(); }
 

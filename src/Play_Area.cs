@@ -377,7 +377,8 @@ public class Play_Area : MonoBehaviour {
 	/// acts only when Kill equals the level's target exactly, so a count that has already gone past
 	/// the target does not end the wave. Targets: levels 1-3 use 20, level 4 uses 24, 5-8 use 28, 9
 	/// uses 30, 10 uses 28, 11 uses 30, 12-13 use 27, 14-17 use 28, 18-19 use 30, 20 uses 29 and
-	/// 21-30 use 30. A "GRAND_LEVEL" outside 1-30 matches no branch and nothing starts.
+	/// 21-23 use 30, 24 uses 18 and 25-30 use 30. A "GRAND_LEVEL" outside 1-30 matches no branch
+	/// and nothing starts.
 	/// </summary>
 	public void Check(){
 		if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 1) {
@@ -747,7 +748,7 @@ public class Play_Area : MonoBehaviour {
 																							if (L1 == 1) {
 																								StartCoroutine ("Wave_1_Corotine");
 																							} else {
-																								if (Kill == 30) {
+																								if (Kill == 18) {
 																									if (L1 == 2) {
 																										StartCoroutine ("Wave_2_Corotine");
 																									} else { 

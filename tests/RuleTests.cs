@@ -72,7 +72,7 @@ public class LevelRules
 	[InlineData(21, 30)]
 	[InlineData(22, 30)]
 	[InlineData(23, 30)]
-	[InlineData(24, 30)]
+	[InlineData(24, 18)]
 	[InlineData(25, 30)]
 	[InlineData(26, 30)]
 	[InlineData(27, 30)]

@@ -65,12 +65,17 @@ public static class Program
 
 	static float Number(string word) { return float.Parse(word, CultureInfo.InvariantCulture); }
 
-	/// <summary>As a button wired to the public method: on the first behaviour of the scene that has it.</summary>
+	/// <summary>As a button wired to the public method: on the first behaviour of the scene that has it,
+	/// and only while the button the scene wired to it, if any, takes presses.</summary>
 	static void Click(string method, float number)
 	{
 		foreach (GameObject go in Engine.Objects) {
 			foreach (MonoBehaviour behaviour in go.GetComponents<MonoBehaviour>()) {
 				if (behaviour.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) != null) {
+					if (Scenes.Buttons.TryGetValue(method, out Behaviour button) && (!button.enabled || !button.gameObject.activeSelf || button is Button pressable && !pressable.interactable)) {
+						Console.WriteLine("button off: " + method);
+						return;
+					}
 					Engine.Call(behaviour, method, number);
 					Engine.EndFrame();
 					return;

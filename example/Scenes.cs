@@ -1,5 +1,6 @@
 // The game's scenes as the editor would hold them, built in code: each object a script looks up or
 // takes in a field, with blank placeholders for art (textures, materials, clips by name).
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -15,6 +16,9 @@ public static class Scenes
 
 	/// <summary>Within reach of the zombies' spawn points and beside the flying zombie's attack pose.</summary>
 	public static readonly Vector3 PlayerPosition = new Vector3(-9.4f, -17.45f, -42.5f);
+
+	/// <summary>The button or image each blockable method is wired to, as the last scene built them.</summary>
+	public static readonly Dictionary<string, Behaviour> Buttons = new Dictionary<string, Behaviour>();
 
 	public static void Register()
 	{
@@ -84,11 +88,11 @@ public static class Scenes
 		weapons.gunmodel = models;
 		weapons.ammo = Add<Animation>(new GameObject("Ammo_Panel"), "AmmoOPEN", "AmmoCLOSE").gameObject;
 		weapons.weapon = Add<Animation>(new GameObject("Weapon_Panel"), "GunOPEN", "GunCLOSE").gameObject;
-		weapons.ammoBT = Add<Button>("AmmoBT");
-		weapons.weaponBT = Add<Button>("WeaponBT");
-		weapons.FreeBT = Add<Button>("FreeCoinsBT");
-		weapons.leftarrowBT = Add<RawImage>("LeftArrow");
-		weapons.RightArrowBT = Add<RawImage>("RightArrow");
+		Buttons["AmmoBT"] = weapons.ammoBT = Add<Button>("AmmoBT");
+		Buttons["WeaponBT"] = weapons.weaponBT = Add<Button>("WeaponBT");
+		Buttons["FreeCoinsBT"] = weapons.FreeBT = Add<Button>("FreeCoinsBT");
+		Buttons["leftarrow"] = weapons.leftarrowBT = Add<RawImage>("LeftArrow");
+		Buttons["rigtharrow"] = weapons.RightArrowBT = Add<RawImage>("RightArrow");
 		weapons.pistollock = Add<RawImage>("Pistol_Lock");
 		weapons.pistol_1lock = Add<RawImage>("Shotgun_Lock");
 		weapons.Rifile_lock = Add<RawImage>("AK47_Lock");
@@ -101,7 +105,7 @@ public static class Scenes
 		shop.totalmoney = Add<Text>("Total_Money");
 		shop.conformCanvas = Add<Canvas>("Conform_Canvas");
 		shop.NoCoinsCanvas = Add<Canvas>("NoCoins_Canvas");
-		shop.FreecoinsBT_NoCoinsCanvas = Add<Button>("NoCoins_FreeCoinsBT");
+		Buttons["EnableFreeCoinsBT"] = shop.FreecoinsBT_NoCoinsCanvas = Add<Button>("NoCoins_FreeCoinsBT");
 		shop.pistolammo = Add<Text>("Pistol_Ammo");
 		shop.pistol_1Ammo = Add<Text>("Shotgun_Ammo");
 		shop.rifileammo = Add<Text>("AK47_Ammo");
@@ -151,7 +155,11 @@ public static class Scenes
 		cameraObject.AddComponent<rotateobject>().maincamera = camera;
 		cameraObject.AddComponent<rotation_y>();
 		foreach (string name in new[] { "Demage Player Image", "Scope", "Tranfarant_Image", "BT_Wave_1_Complet", "BT_Wave_2_Complet", "BT_Wave_3_Complet" }) {
-			Add<RawImage>(name).enabled = name == "Scope";
+			RawImage image = Add<RawImage>(name);
+			image.enabled = name == "Scope";
+			if (name.StartsWith("BT_Wave_")) {
+				Buttons[name.Substring(3) + "_Click"] = image;
+			}
 		}
 
 		area.Paush_Alert = Add<Canvas>("Paush_Alert");
@@ -198,13 +206,13 @@ public static class Scenes
 		rig.materials = new[] { new Material { name = "Flash_1" }, new Material { name = "Flash_2" } };
 		rig.MachineGun_Mozzel_Effect = Engine.Prefab("MachineGun_Mozzel_Effect");
 		rig.Smoking_Effect = Engine.Prefab("Smoking_Effect");
-		rig.BT_Scope = Add<RawImage>("BT_Scope");
-		rig.BT_Normal_Scope = Add<RawImage>("BT_Normal_Scope");
+		Buttons["ScopeZoomBT"] = rig.BT_Scope = Add<RawImage>("BT_Scope");
+		Buttons["Normal_Scope"] = rig.BT_Normal_Scope = Add<RawImage>("BT_Normal_Scope");
 
 		zoom.ScopeCanvas = Add<Canvas>("ScopeCanvas");
 		zoom.slider = Add<Slider>("Scope_Slider");
 		zoom.Small_ScopeCanvas = Add<Canvas>("Small_ScopeCanvas");
-		zoom.BT_ChangeGun = Add<Button>("BT_ChangeGun");
+		Buttons["Change_Gun"] = zoom.BT_ChangeGun = Add<Button>("BT_ChangeGun");
 		zoom.Ak_47_Gun = rig.Gun[2];
 		zoom.sniper_Gun = rig.Gun[3];
 

@@ -136,6 +136,8 @@ public class JobTests
 		Assert.Contains("ad: interstitial shown", Do("click FreeCoinsBT"));
 		Assert.Equal(50, PlayerPrefs.GetInt("Total_Money"));
 		Assert.False(On("FreeCoinsBT"));
+		Assert.Equal("button off: EnableFreeCoinsBT\nbutton off: FreeCoinsBT\n", Do("click EnableFreeCoinsBT", "click FreeCoinsBT"));
+		Assert.Equal(50, PlayerPrefs.GetInt("Total_Money"));
 		Do("wait 7.9");
 		Assert.False(On("NoCoins_FreeCoinsBT") || On("FreeCoinsBT"));
 		Do("wait 0.1");
@@ -161,7 +163,7 @@ public class JobTests
 	[Fact]
 	public void Job09_WavesThenLevelCompleteThenTheNextLevel()
 	{
-		Run("Play", "pref GRAND_LEVEL 1", "pref Map_1_Level_UnLock 1", "wait 0.02", "click Wave_1_Complet_Click", "click Change_Gun", "click Change_Gun", "click Change_Gun");
+		Run("Play", "pref GRAND_LEVEL 1", "pref Map_1_Level_UnLock 1", "wait 0.04", "click Wave_1_Complet_Click", "click Change_Gun", "click Change_Gun", "click Change_Gun");
 		foreach (string screen in new[] { "BT_Wave_2_Complet", "BT_Wave_3_Complet" }) {
 			KillUntil(screen);
 			Assert.Empty(GameObject.FindGameObjectsWithTag("ENEMY"));
@@ -270,6 +272,8 @@ public class JobTests
 		Assert.False(On("Small_ScopeCanvas"));
 		Assert.False(Get<Button>("BT_ChangeGun").interactable);
 		Assert.False(Object("Ak_47").activeSelf);
+		Assert.Equal("button off: Change_Gun\nbutton off: Normal_Scope\n", Do("click Change_Gun", "click Normal_Scope"));
+		Assert.Equal(2, PlayerPrefs.GetInt("gun"));
 		Do("slide 25");
 		Assert.Equal(25f, Get<Camera>("Main Camera").fieldOfView);
 		Do("click OnPointerDown", "wait 0.02", "click OnPointerUp");

@@ -81,7 +81,7 @@ public class LevelRules
 	[InlineData(30, 30)]
 	public void CheckEndsTheWaveAtTheLevelsKillTarget(int level, int target)
 	{
-		Run("Play", "pref GRAND_LEVEL " + level, "wait 0.02", "click Wave_1_Complet_Click");
+		Run("Play", "pref GRAND_LEVEL " + level, "wait 0.04", "click Wave_1_Complet_Click");
 		for (int kill = 1; kill < target; kill++) {
 			Do("click Count", "click Check");
 		}
@@ -94,7 +94,7 @@ public class LevelRules
 	[Fact]
 	public void CheckDoesNothingOnceTheCountIsPastTheTarget()
 	{
-		Run("Play", "pref GRAND_LEVEL 1", "wait 0.02", "click Wave_1_Complet_Click");
+		Run("Play", "pref GRAND_LEVEL 1", "wait 0.04", "click Wave_1_Complet_Click");
 		for (int kill = 0; kill < 21; kill++) {
 			Do("click Count");
 		}

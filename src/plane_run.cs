@@ -92,9 +92,9 @@ public class plane_run : MonoBehaviour {
 				Destroy (Efect, 3f);
 
 				Pistol_to_Hit--;
-				// Runs only once, because later hits push the counter below zero and it never
-				// equals 0 again.
-				if (Pistol_to_Hit == 0) {
+				// Runs only once: animation is false once dead, so another gun's counter reaching 0
+				// on the falling body is no second kill.
+				if (Pistol_to_Hit == 0 && animation) {
 					IsCompleteDeath = true;
 					GameObject objx = GameObject.Find ("Main Camera");
 					Play_Area scriptFile = objx.GetComponent<Play_Area> ();
@@ -118,7 +118,7 @@ public class plane_run : MonoBehaviour {
 				Destroy (Efect, 3f);
 				
 				Ak_47_to_Hit--;
-				if (Ak_47_to_Hit == 0) {
+				if (Ak_47_to_Hit == 0 && animation) {
 					IsCompleteDeath = true;
 					GameObject objx = GameObject.Find ("Main Camera");
 					Play_Area scriptFile = objx.GetComponent<Play_Area> ();
@@ -140,7 +140,7 @@ public class plane_run : MonoBehaviour {
 				Destroy (Efect, 3f);
 				
 				Sniper_to_Hit--;
-				if (Sniper_to_Hit == 0) {
+				if (Sniper_to_Hit == 0 && animation) {
 					IsCompleteDeath = true;
 					GameObject objx = GameObject.Find ("Main Camera");
 					Play_Area scriptFile = objx.GetComponent<Play_Area> ();
@@ -162,7 +162,7 @@ public class plane_run : MonoBehaviour {
 				Destroy (Efect, 3f);
 				
 				Machine_to_Hit--;
-				if (Machine_to_Hit == 0) {
+				if (Machine_to_Hit == 0 && animation) {
 					IsCompleteDeath = true;
 					GameObject objx = GameObject.Find ("Main Camera");
 					Play_Area scriptFile = objx.GetComponent<Play_Area> ();

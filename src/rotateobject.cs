@@ -39,8 +39,11 @@ public class rotateobject : MonoBehaviour {
 		{
 			if (Input.GetTouch (0).phase == TouchPhase.Moved) 
 			{
-				if (!myRect.Contains (e.mousePosition)
-				    && !myRect1.Contains (e1.mousePosition))
+				// Event.current is null outside OnGUI, so the touch itself is checked, its y turned to
+				// count from the top as the rectangles do.
+				Vector2 point = new Vector2 (Input.GetTouch (0).position.x, Screen.height - Input.GetTouch (0).position.y);
+				if (!myRect.Contains (point)
+				    && !myRect1.Contains (point))
 				    	{
 					Touch touch = Input.GetTouch(0);
 					Vector2 deltaPos = Input.GetTouch(0).deltaPosition;

@@ -143,8 +143,9 @@ public class wanderai : MonoBehaviour {
 				StartCoroutine ("ZombiBloodImageFalse");
 
 				Pistol_to_Hit--;
-				// Runs once per zombie, because later hits take the counter below zero.
-				if (Pistol_to_Hit == 0) 
+				// The bar is lowered by every gun, so mixed-gun hits add up; float steps can leave a
+				// remainder far under the smallest step. The tag keeps a dead zombie from dying again.
+				if (Zombi_Blood.fillAmount < 0.01f && gameObject.tag != "deadzombie") 
 				{
 					gameObject.tag= "deadzombie";
 					// WhoI 1 to 6 picks a death sound from BGSound on "ForSound". Any other value
@@ -192,9 +193,10 @@ public class wanderai : MonoBehaviour {
 					// Count is called before Check on every kill.
 					scriptFile2.Count ();
 					scriptFile2.Check ();
-					// Stops Update from replaying the attack. With the current gun's counter at 0,
-					// Update also skips its chase-speed branches, so the speed stays 0.
+					// Stops Update from replaying the attack and, whatever the gun, from setting a
+					// chase speed again, so the speed stays 0.
 					animation = false;
+					SpeedControl = false;
 					agent.speed = 0;
 					Attack_Animation.Stop ("attack");
 					Death_Animation.Play ("death");
@@ -212,7 +214,7 @@ public class wanderai : MonoBehaviour {
 				StartCoroutine ("ZombiBloodImageFalse");
 
 				Ak_47_to_Hit--;
-				if (Ak_47_to_Hit == 0) 
+				if (Zombi_Blood.fillAmount < 0.01f && gameObject.tag != "deadzombie") 
 				{
 						gameObject.tag= "deadzombie";
 						if (WhoI == 1) 
@@ -258,6 +260,7 @@ public class wanderai : MonoBehaviour {
 						scriptFile2.Count ();
 						scriptFile2.Check ();
 						animation = false;
+						SpeedControl = false;
 						agent.speed = 0;
 						Attack_Animation.Stop ("attack");
 						Death_Animation.Play ("death");
@@ -275,7 +278,7 @@ public class wanderai : MonoBehaviour {
 				StartCoroutine ("ZombiBloodImageFalse");
 
 				Sniper_to_Hit--;
-				if (Sniper_to_Hit == 0) 
+				if (Zombi_Blood.fillAmount < 0.01f && gameObject.tag != "deadzombie") 
 				{
 					gameObject.tag= "deadzombie";
 					if (WhoI == 1) 
@@ -321,6 +324,7 @@ public class wanderai : MonoBehaviour {
 					scriptFile2.Count ();
 					scriptFile2.Check ();
 					animation = false;
+					SpeedControl = false;
 					agent.speed = 0;
 					Attack_Animation.Stop ("attack");
 					Death_Animation.Play ("death");
@@ -337,7 +341,7 @@ public class wanderai : MonoBehaviour {
 				StartCoroutine ("ZombiBloodImageFalse");
 
 				Machine_to_Hit--;
-				if (Machine_to_Hit == 0) 
+				if (Zombi_Blood.fillAmount < 0.01f && gameObject.tag != "deadzombie") 
 				{
 					gameObject.tag= "deadzombie";
 					if (WhoI == 1) 
@@ -383,6 +387,7 @@ public class wanderai : MonoBehaviour {
 					scriptFile2.Count ();
 					scriptFile2.Check ();
 					animation = false;
+					SpeedControl = false;
 					agent.speed = 0;
 					Attack_Animation.Stop ("attack");
 					Death_Animation.Play ("death");

@@ -157,6 +157,24 @@ public class EnemyRules
 		Assert.Equal("1", Get<Text>("Kill_Count").text);
 	}
 
+	[Fact]
+	public void WalkingZombieHitsFromSeveralGunsAddUpAndItDiesOnce()
+	{
+		Run("Play", "pref GRAND_LEVEL 1", "wait 0.02", "pref gun 0");
+		GameObject zombie = Object("Small_Zombi_Man(Clone)");
+		Hit(zombie, 2);
+		Do("pref gun 2");
+		Hit(zombie, 2);
+		Assert.Equal("ENEMY", zombie.tag);
+		Hit(zombie, 1);
+		Assert.Equal("deadzombie", zombie.tag);
+		Do("pref gun 3");
+		Hit(zombie, 2);
+		Assert.Equal("1", Get<Text>("Kill_Count").text);
+		Do("pref gun 4", "wait 0.1");
+		Assert.Equal(0f, zombie.GetComponent<NavMeshAgent>().speed);
+	}
+
 	[Theory]
 	[InlineData(0, 8)]
 	[InlineData(2, 6)]
@@ -172,6 +190,8 @@ public class EnemyRules
 		Hit(fly, 1);
 		Assert.True(fly.GetComponent<Rigidbody>().useGravity);
 		Hit(fly, 1);
+		Do("pref gun 3");
+		Hit(fly, 2);
 		Assert.Equal("1", Get<Text>("Kill_Count").text);
 	}
 

@@ -39,16 +39,9 @@ namespace UnityEngine
 
 	public class Event
 	{
-		public Vector2 mousePosition;
-
-		/// <summary>Touch 0's position, y from the top of the screen.</summary>
-		public static Event current
-		{
-			get {
-				Vector2 point = Input.touchCount > 0 ? Input.GetTouch(0).position : new Vector2(0f, 0f);
-				return new Event { mousePosition = new Vector2(point.x, Screen.height - point.y) };
-			}
-		}
+		/// <summary>The GUI event being handled: null, as the stand-in runs no GUI callbacks and outside
+		/// them there is none.</summary>
+		public static Event current { get { return null; } }
 	}
 
 	public static class Screen

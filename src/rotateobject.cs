@@ -10,8 +10,6 @@ public class rotateobject : MonoBehaviour {
 	public Camera maincamera;
 	Rect myRect;
 	Rect myRect1;
-	Event e;
-	Event e1;
     private float SPEED = 12f;
 
 	void OnGUI()
@@ -21,8 +19,6 @@ public class rotateobject : MonoBehaviour {
 	void Update () 
 	{
 		
-		e = Event.current;
-		e1 = Event.current;
 
 
 		// Touches inside these two bottom-corner rectangles are ignored. On a 1920x1080 screen the

@@ -37,13 +37,6 @@ namespace UnityEngine
 		public static bool GetKey(string name) { return Keys.Contains(name); }
 	}
 
-	public class Event
-	{
-		/// <summary>The GUI event being handled: null, as the stand-in runs no GUI callbacks and outside
-		/// them there is none.</summary>
-		public static Event current { get { return null; } }
-	}
-
 	public static class Screen
 	{
 		public static int width { get { return 1920; } }

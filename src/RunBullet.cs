@@ -207,13 +207,13 @@ public class RunBullet : MonoBehaviour
         P_0.Pistol_0_GunSound_Click();
         Pistol_0_Fire_Animation["Fire_Animation"].speed = 1.5f;
         Pistol_0_Fire_Animation.Play("Fire_Animation");
-        GameObject newMuzzleFlash = Instantiate((Mozzel), Pistol_0_Mozzel_Pos.transform.position, Pistol_0_Mozzel_Pos.transform.rotation);
+        GameObject newMuzzleFlash = Instantiate(Mozzel, Pistol_0_Mozzel_Pos.transform.position, Pistol_0_Mozzel_Pos.transform.rotation);
         newMuzzleFlash.transform.localScale = Pistol_0_Mozzel_Pos.transform.localScale;
         // The int overload of Random.Range excludes the max, so the index stays within
         // 0..Length-1. An empty materials array makes the indexing throw.
-        int materialId = Mathf.RoundToInt(Random.Range(0, materials.Length));
+        int materialId = Random.Range(0, materials.Length);
         newMuzzleFlash.GetComponent<Renderer>().material = materials[materialId];
-        GameObject SpanBullet = Instantiate((Bullet), Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
+        GameObject SpanBullet = Instantiate(Bullet, Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
         SpanBullet.GetComponent<Rigidbody>().AddForce(SpanBullet.transform.forward * Speed);
         // The flag is set only after spawning, but the spawn and the set both run in the same
         // frame with no yield between them, so a second shot cannot start in between.
@@ -230,10 +230,10 @@ public class RunBullet : MonoBehaviour
         P_1.Pistol_1_GunSound_Click();
         Pistol_1_Fire_Animation["Fire_Animation"].speed = 2;
         Pistol_1_Fire_Animation.Play("Fire_Animation");
-        GameObject newMuzzleFlash = Instantiate((Mozzel), Pistol_1_Mozzel_Pos.transform.position, Pistol_1_Mozzel_Pos.transform.rotation);
-        int materialId = Mathf.RoundToInt(Random.Range(0, materials.Length));
+        GameObject newMuzzleFlash = Instantiate(Mozzel, Pistol_1_Mozzel_Pos.transform.position, Pistol_1_Mozzel_Pos.transform.rotation);
+        int materialId = Random.Range(0, materials.Length);
         newMuzzleFlash.GetComponent<Renderer>().material = materials[materialId];
-        GameObject SpanBullet = Instantiate((Bullet), Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
+        GameObject SpanBullet = Instantiate(Bullet, Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
         SpanBullet.GetComponent<Rigidbody>().AddForce(SpanBullet.transform.forward * Speed);
         FireTime = 1;
         yield return new WaitForSeconds(0.5f);
@@ -256,14 +256,14 @@ public class RunBullet : MonoBehaviour
         {
             
         }else{
-            GameObject newMuzzleFlash = Instantiate((Mozzel), Ak_47_Mozzel_Pos.transform.position, Ak_47_Mozzel_Pos.transform.rotation);
-            int materialId = Mathf.RoundToInt(Random.Range(0, materials.Length));
+            GameObject newMuzzleFlash = Instantiate(Mozzel, Ak_47_Mozzel_Pos.transform.position, Ak_47_Mozzel_Pos.transform.rotation);
+            int materialId = Random.Range(0, materials.Length);
             newMuzzleFlash.GetComponent<Renderer>().material = materials[materialId];
         }
 
 
 
-        GameObject SpanBullet = Instantiate((Bullet), Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
+        GameObject SpanBullet = Instantiate(Bullet, Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
         SpanBullet.GetComponent<Rigidbody>().AddForce(SpanBullet.transform.forward * Speed);
         FireTime = 1;
         yield return new WaitForSeconds(0.4f);
@@ -286,14 +286,14 @@ public class RunBullet : MonoBehaviour
         }
         else
         {
-            GameObject newMuzzleFlash1 = Instantiate((Mozzel), Rifle_Mozzel_pos.transform.position, Rifle_Mozzel_pos.transform.rotation);
-            int materialId = Mathf.RoundToInt(Random.Range(0, materials.Length));
+            GameObject newMuzzleFlash1 = Instantiate(Mozzel, Rifle_Mozzel_pos.transform.position, Rifle_Mozzel_pos.transform.rotation);
+            int materialId = Random.Range(0, materials.Length);
             newMuzzleFlash1.GetComponent<Renderer>().material = materials[materialId];
         }
 
 
 
-        GameObject SpanBullet = Instantiate((Bullet), Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
+        GameObject SpanBullet = Instantiate(Bullet, Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
         SpanBullet.GetComponent<Rigidbody>().AddForce(SpanBullet.transform.forward * Speed);
         FireTime = 1;
         yield return new WaitForSeconds(0.5f);
@@ -311,20 +311,20 @@ public class RunBullet : MonoBehaviour
         MachineGun_4.MachineGun_4_GunSound_Click();
         MachineGun_Fire_Animation["Fire_Animation"].speed = 2;
         MachineGun_Fire_Animation.Play("Fire_Animation");
-        GameObject newMuzzleFlash = Instantiate((MachineGun_Mozzel_Effect), MachineGun_Mozzel_Pos_Left.transform.position, MachineGun_Mozzel_Pos_Left.transform.rotation);
+        GameObject newMuzzleFlash = Instantiate(MachineGun_Mozzel_Effect, MachineGun_Mozzel_Pos_Left.transform.position, MachineGun_Mozzel_Pos_Left.transform.rotation);
         Destroy(newMuzzleFlash, 0.5f);
 
         GameObject tt = Instantiate(Smoking_Effect, MachineGun_Mozzel_Pos_Left.transform.position, MachineGun_Mozzel_Pos_Left.transform.rotation);
         Destroy(tt, 1);
 
-        GameObject newMuzzleFlash1 = Instantiate((MachineGun_Mozzel_Effect), MachineGun_Mozzel_Pos_Right.transform.position, MachineGun_Mozzel_Pos_Right.transform.rotation);
+        GameObject newMuzzleFlash1 = Instantiate(MachineGun_Mozzel_Effect, MachineGun_Mozzel_Pos_Right.transform.position, MachineGun_Mozzel_Pos_Right.transform.rotation);
         Destroy(newMuzzleFlash1, 0.5f);
 
         GameObject ttt = Instantiate(Smoking_Effect, MachineGun_Mozzel_Pos_Right.transform.position, MachineGun_Mozzel_Pos_Right.transform.rotation);
         Destroy(ttt, 1);
 
 
-        GameObject SpanBullet = Instantiate((Bullet), Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
+        GameObject SpanBullet = Instantiate(Bullet, Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);
         SpanBullet.GetComponent<Rigidbody>().AddForce(SpanBullet.transform.forward * Speed);
         
         FireTime = 1;

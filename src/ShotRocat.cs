@@ -48,7 +48,7 @@ public class ShotRocat : MonoBehaviour
     }
     IEnumerator shootStuff()
     {
-        GameObject RK = Instantiate((Rocket), transform.position, transform.rotation);
+        GameObject RK = Instantiate(Rocket, transform.position, transform.rotation);
         RK.GetComponent<Rigidbody>().AddForce(RK.transform.forward * Speed);
         FireTime = 1;
         // The int overload excludes the max, so the wait is 6 to 9 whole seconds.

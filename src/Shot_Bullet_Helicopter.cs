@@ -40,7 +40,7 @@ public class Shot_Bullet_Helicopter : MonoBehaviour
     IEnumerator GoBullet()
     {
         
-        GameObject BULLET = Instantiate((Bullet_1), transform.position, transform.rotation);
+        GameObject BULLET = Instantiate(Bullet_1, transform.position, transform.rotation);
         // Bullets start at the helicopter's own rotation. Aiming relies on a component that faces
         // the helicopter toward the player.
         BULLET.GetComponent<Rigidbody>().AddForce(BULLET.transform.forward * Speed);

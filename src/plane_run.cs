@@ -88,7 +88,7 @@ public class plane_run : MonoBehaviour {
 		{
 
 			if (PlayerPrefs.GetInt("gun") == 0 || PlayerPrefs.GetInt("gun") == 1) {
-				Efect = Instantiate (efectpart, transform.position, Quaternion.identity) as GameObject;
+				Efect = Instantiate (efectpart, transform.position, Quaternion.identity);
 				Destroy (Efect, 3f);
 
 				Pistol_to_Hit--;
@@ -114,7 +114,7 @@ public class plane_run : MonoBehaviour {
 				}
 			}
 			else if(PlayerPrefs.GetInt("gun") == 2){
-				Efect = Instantiate (efectpart, transform.position, Quaternion.identity) as GameObject;
+				Efect = Instantiate (efectpart, transform.position, Quaternion.identity);
 				Destroy (Efect, 3f);
 				
 				Ak_47_to_Hit--;
@@ -136,7 +136,7 @@ public class plane_run : MonoBehaviour {
 				}
 			}
 			else if(PlayerPrefs.GetInt("gun") == 3){
-				Efect = Instantiate (efectpart, transform.position, Quaternion.identity) as GameObject;
+				Efect = Instantiate (efectpart, transform.position, Quaternion.identity);
 				Destroy (Efect, 3f);
 				
 				Sniper_to_Hit--;
@@ -158,7 +158,7 @@ public class plane_run : MonoBehaviour {
 				}
 			}
 			else if(PlayerPrefs.GetInt("gun") == 4){
-				Efect = Instantiate (efectpart, transform.position, Quaternion.identity) as GameObject;
+				Efect = Instantiate (efectpart, transform.position, Quaternion.identity);
 				Destroy (Efect, 3f);
 				
 				Machine_to_Hit--;

@@ -134,7 +134,7 @@ public class wanderai : MonoBehaviour {
 		{
 			if (PlayerPrefs.GetInt("gun") == 0 || PlayerPrefs.GetInt("gun") == 1) 
 			{
-				Efect = Instantiate (efectpart, transform.position, Quaternion.identity) as GameObject;
+				Efect = Instantiate (efectpart, transform.position, Quaternion.identity);
 				Destroy (Efect, 3f);
 
 				// Each hit shows the bar, lowers it and starts its own 0.5 s hide timer.
@@ -206,7 +206,7 @@ public class wanderai : MonoBehaviour {
 			} 
 			else if (PlayerPrefs.GetInt("gun") == 2) 
 			{
-				Efect = Instantiate (efectpart, transform.position, Quaternion.identity) as GameObject;
+				Efect = Instantiate (efectpart, transform.position, Quaternion.identity);
 				Destroy (Efect, 3f);
 				
 				Zombi_Blood.enabled = true;
@@ -270,7 +270,7 @@ public class wanderai : MonoBehaviour {
 			}
 			else if (PlayerPrefs.GetInt("gun") == 3) 
 			{
-				Efect = Instantiate (efectpart, transform.position, Quaternion.identity) as GameObject;
+				Efect = Instantiate (efectpart, transform.position, Quaternion.identity);
 				Destroy (Efect, 3f);
 				
 				Zombi_Blood.enabled = true;
@@ -333,7 +333,7 @@ public class wanderai : MonoBehaviour {
 			}
 			else if (PlayerPrefs.GetInt("gun") == 4) 
 			{
-				Efect = Instantiate (efectpart, transform.position, Quaternion.identity) as GameObject;
+				Efect = Instantiate (efectpart, transform.position, Quaternion.identity);
 				Destroy (Efect, 3f);
 				
 				Zombi_Blood.enabled = true;

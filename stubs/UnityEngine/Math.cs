@@ -112,7 +112,6 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Math.Max(0f, Math.Min(1f, t)); }
-		public static int RoundToInt(float f) { return (int)Math.Round(f); }
 	}
 
 	public static class Random

@@ -1042,8 +1042,7 @@ public class Play_Area : MonoBehaviour {
 		if (Level != 30) {
 			PlayerPrefs.SetInt ("GRAND_LEVEL", Level + 1);
 			int Map1 = PlayerPrefs.GetInt ("Map_1_Level_UnLock");
-			int x = Level + 1;
-			if (x > Map1) {
+			if (Level + 1 > Map1) {
 				PlayerPrefs.SetInt ("Map_1_Level_UnLock", Map1 + 1);
 			}
 			Time.timeScale = 0f;

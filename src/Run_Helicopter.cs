@@ -61,7 +61,7 @@ public class Run_Helicopter : MonoBehaviour
                 // object is removed takes the counter below zero and triggers no second blast.
                 if (Pistol_Bullet == 0)
                 {
-                    GameObject T_1 = Instantiate(Blast_Helicopter, transform.position, transform.rotation);
+                    Instantiate(Blast_Helicopter, transform.position, transform.rotation);
                     Destroy(this.gameObject);
                 }
             }else if (PlayerPrefs.GetInt("gun") == 2)
@@ -69,7 +69,7 @@ public class Run_Helicopter : MonoBehaviour
                 Ak_47_to_Hit -= 1;
                 if(Ak_47_to_Hit == 0)
                 {
-                    GameObject T_1 = Instantiate(Blast_Helicopter, transform.position, transform.rotation);
+                    Instantiate(Blast_Helicopter, transform.position, transform.rotation);
                     Destroy(this.gameObject);
                 }
             }
@@ -78,7 +78,7 @@ public class Run_Helicopter : MonoBehaviour
                 Sniper_to_Hit -= 1;
                 if (Sniper_to_Hit == 0)
                 {
-                    GameObject T_1 = Instantiate(Blast_Helicopter, transform.position, transform.rotation);
+                    Instantiate(Blast_Helicopter, transform.position, transform.rotation);
                     Destroy(this.gameObject);
                 }
             }
@@ -87,7 +87,7 @@ public class Run_Helicopter : MonoBehaviour
                 Machine_to_Hit -= 1;
                 if (Machine_to_Hit == 0)
                 {
-                    GameObject T_1 = Instantiate(Blast_Helicopter, transform.position, transform.rotation);
+                    Instantiate(Blast_Helicopter, transform.position, transform.rotation);
                     Destroy(this.gameObject);
                 }
             }

@@ -41,7 +41,6 @@ public class rotateobject : MonoBehaviour {
 				if (!myRect.Contains (point)
 				    && !myRect1.Contains (point))
 				    	{
-					Touch touch = Input.GetTouch(0);
 					Vector2 deltaPos = Input.GetTouch(0).deltaPosition;
 	                  if (maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15)
                       {
@@ -60,11 +59,6 @@ public class rotateobject : MonoBehaviour {
 					deltaPos.x = deltaPos.x*Time.deltaTime;
                        
 					transform.Rotate(-deltaPos.y*speed1,deltaPos.x*speed,0);
-					float x = transform.rotation.z;
-					if (x >= 0) 
-					{
-						x = 0f;
-					}
 				}
 			}
 		}
@@ -77,7 +71,6 @@ public class rotateobject : MonoBehaviour {
 				if (Input.GetTouch (1).phase == TouchPhase.Moved) 
 				{
 				
-					Touch touch = Input.GetTouch(1);
 					Vector2 deltaPos = Input.GetTouch(1).deltaPosition;
                           
                      if (maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15)
@@ -95,11 +88,6 @@ public class rotateobject : MonoBehaviour {
 					deltaPos.x = deltaPos.x*Time.deltaTime;
                               
 					transform.Rotate(-deltaPos.y*speed1,deltaPos.x*speed,0);
-					float x = transform.rotation.z;
-					if (x >= 0) 
-					{
-						x = 0f;
-					}
 				}
 			}
 		}

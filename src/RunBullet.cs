@@ -202,9 +202,9 @@ public class RunBullet : MonoBehaviour
     {
         // Expects a scene object named "ForSound" carrying BGSound. Without it, Find returns null
         // and the shot throws before FireTime is set.
-        GameObject PS_0 = GameObject.Find("ForSound");
-        BGSound P_0 = PS_0.GetComponent<BGSound>();
-        P_0.Pistol_0_GunSound_Click();
+        GameObject ForSound = GameObject.Find("ForSound");
+        BGSound Sound = ForSound.GetComponent<BGSound>();
+        Sound.Pistol_0_GunSound_Click();
         Pistol_0_Fire_Animation["Fire_Animation"].speed = 1.5f;
         Pistol_0_Fire_Animation.Play("Fire_Animation");
         GameObject newMuzzleFlash = Instantiate(Mozzel, Pistol_0_Mozzel_Pos.transform.position, Pistol_0_Mozzel_Pos.transform.rotation);
@@ -225,9 +225,9 @@ public class RunBullet : MonoBehaviour
   
     IEnumerator GoNormalBullet_Pistol_1()
     {
-        GameObject PS_1 = GameObject.Find("ForSound");
-        BGSound P_1 = PS_1.GetComponent<BGSound>();
-        P_1.Pistol_1_GunSound_Click();
+        GameObject ForSound = GameObject.Find("ForSound");
+        BGSound Sound = ForSound.GetComponent<BGSound>();
+        Sound.Pistol_1_GunSound_Click();
         Pistol_1_Fire_Animation["Fire_Animation"].speed = 2;
         Pistol_1_Fire_Animation.Play("Fire_Animation");
         GameObject newMuzzleFlash = Instantiate(Mozzel, Pistol_1_Mozzel_Pos.transform.position, Pistol_1_Mozzel_Pos.transform.rotation);
@@ -242,17 +242,17 @@ public class RunBullet : MonoBehaviour
    
     IEnumerator GoNormalBullet_Ak_47()
     {
-        GameObject Ak_S_2 = GameObject.Find("ForSound");
-        BGSound Ak_2 = Ak_S_2.GetComponent<BGSound>();
-        Ak_2.Ak_47_2_GunSound_Click();
+        GameObject ForSound = GameObject.Find("ForSound");
+        BGSound Sound = ForSound.GetComponent<BGSound>();
+        Sound.Ak_47_2_GunSound_Click();
         Ak_47_Fire_Animation["Fire_Animation"].speed = 2;
         Ak_47_Fire_Animation.Play("Fire_Animation");
         
         // No muzzle flash is drawn while scoped, so it does not cover the scope view. Requires a
         // "Main Camera" object with ZoomInScope_Prileren.
-        GameObject Mozzel_off = GameObject.Find("Main Camera");
-        ZoomInScope_Prileren M = Mozzel_off.GetComponent<ZoomInScope_Prileren>();
-        if(M.IsZoomed)
+        GameObject MainCamera = GameObject.Find("Main Camera");
+        ZoomInScope_Prileren Zoom = MainCamera.GetComponent<ZoomInScope_Prileren>();
+        if(Zoom.IsZoomed)
         {
             
         }else{
@@ -272,15 +272,15 @@ public class RunBullet : MonoBehaviour
    
     IEnumerator GoNormalBullet_Sniper()
     {
-        GameObject Sniper_S_3 = GameObject.Find("ForSound");
-        BGSound Sniper_3 = Sniper_S_3.GetComponent<BGSound>();
-        Sniper_3.Sniper_3_Gunsound_Click();
+        GameObject ForSound = GameObject.Find("ForSound");
+        BGSound Sound = ForSound.GetComponent<BGSound>();
+        Sound.Sniper_3_Gunsound_Click();
         Rifle_Fire_Animation["Fire_Animation"].speed = 1.1f;
         Rifle_Fire_Animation.Play("Fire_Animation");
 
-        GameObject Mozzel_off = GameObject.Find("Main Camera");
-        ZoomInScope_Prileren M = Mozzel_off.GetComponent<ZoomInScope_Prileren>();
-        if (M.IsZoomed)
+        GameObject MainCamera = GameObject.Find("Main Camera");
+        ZoomInScope_Prileren Zoom = MainCamera.GetComponent<ZoomInScope_Prileren>();
+        if (Zoom.IsZoomed)
         {
 
         }
@@ -306,22 +306,22 @@ public class RunBullet : MonoBehaviour
     /// </summary>
     IEnumerator GoNormalBullet_MachineGun()
     {
-        GameObject MachineGun_S_4 = GameObject.Find("ForSound");
-        BGSound MachineGun_4 = MachineGun_S_4.GetComponent<BGSound>();
-        MachineGun_4.MachineGun_4_GunSound_Click();
+        GameObject ForSound = GameObject.Find("ForSound");
+        BGSound Sound = ForSound.GetComponent<BGSound>();
+        Sound.MachineGun_4_GunSound_Click();
         MachineGun_Fire_Animation["Fire_Animation"].speed = 2;
         MachineGun_Fire_Animation.Play("Fire_Animation");
         GameObject newMuzzleFlash = Instantiate(MachineGun_Mozzel_Effect, MachineGun_Mozzel_Pos_Left.transform.position, MachineGun_Mozzel_Pos_Left.transform.rotation);
         Destroy(newMuzzleFlash, 0.5f);
 
-        GameObject tt = Instantiate(Smoking_Effect, MachineGun_Mozzel_Pos_Left.transform.position, MachineGun_Mozzel_Pos_Left.transform.rotation);
-        Destroy(tt, 1);
+        GameObject newSmoke = Instantiate(Smoking_Effect, MachineGun_Mozzel_Pos_Left.transform.position, MachineGun_Mozzel_Pos_Left.transform.rotation);
+        Destroy(newSmoke, 1);
 
         GameObject newMuzzleFlash1 = Instantiate(MachineGun_Mozzel_Effect, MachineGun_Mozzel_Pos_Right.transform.position, MachineGun_Mozzel_Pos_Right.transform.rotation);
         Destroy(newMuzzleFlash1, 0.5f);
 
-        GameObject ttt = Instantiate(Smoking_Effect, MachineGun_Mozzel_Pos_Right.transform.position, MachineGun_Mozzel_Pos_Right.transform.rotation);
-        Destroy(ttt, 1);
+        GameObject newSmoke1 = Instantiate(Smoking_Effect, MachineGun_Mozzel_Pos_Right.transform.position, MachineGun_Mozzel_Pos_Right.transform.rotation);
+        Destroy(newSmoke1, 1);
 
 
         GameObject SpanBullet = Instantiate(Bullet, Bullet_Pos.transform.position, Bullet_Pos.transform.rotation);

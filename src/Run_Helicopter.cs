@@ -15,7 +15,7 @@ public class Run_Helicopter : MonoBehaviour
     /// Hits needed per gun type. Each counter is separate, so hits with different guns do not add
     /// up.
     /// </summary>
-    int Pistol_Bullet = 5;
+    int Pistol_to_Hit = 5;
     int Ak_47_to_Hit = 4;
     int Sniper_to_Hit = 2;
     int Machine_to_Hit = 10;
@@ -56,10 +56,10 @@ public class Run_Helicopter : MonoBehaviour
             // the bullet.
             if (PlayerPrefs.GetInt("gun") == 0 || PlayerPrefs.GetInt("gun") == 1)
             {
-                Pistol_Bullet -= 1;
+                Pistol_to_Hit -= 1;
                 // The check is == 0, so a hit arriving after Destroy is requested but before the
                 // object is removed takes the counter below zero and triggers no second blast.
-                if (Pistol_Bullet == 0)
+                if (Pistol_to_Hit == 0)
                 {
                     Instantiate(Blast_Helicopter, transform.position, transform.rotation);
                     Destroy(this.gameObject);

@@ -7,7 +7,7 @@ public class ShotRocat : MonoBehaviour
     public GameObject Rocket;
     int Speed = 100;
     Transform player;
-    float CorrentDist;
+    float PlayerDistance;
     int FireTime;
     public Transform Air_Strick_Point;
     // Start is called before the first frame update
@@ -27,10 +27,10 @@ public class ShotRocat : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Map") == 3)
         {
-            CorrentDist = Vector3.Distance(player.transform.position, transform.position);
+            PlayerDistance = Vector3.Distance(player.transform.position, transform.position);
             // Within 50 units it tracks the player and fires, with FireTime limiting it to one
             // rocket per random wait.
-            if (CorrentDist < 50)
+            if (PlayerDistance < 50)
             {
                 transform.LookAt(player);
                 if (FireTime == 0)
@@ -48,8 +48,8 @@ public class ShotRocat : MonoBehaviour
     }
     IEnumerator shootStuff()
     {
-        GameObject RK = Instantiate(Rocket, transform.position, transform.rotation);
-        RK.GetComponent<Rigidbody>().AddForce(RK.transform.forward * Speed);
+        GameObject SpanRocket = Instantiate(Rocket, transform.position, transform.rotation);
+        SpanRocket.GetComponent<Rigidbody>().AddForce(SpanRocket.transform.forward * Speed);
         FireTime = 1;
         // The int overload excludes the max, so the wait is 6 to 9 whole seconds.
         yield return new WaitForSeconds(Random.Range(6, 10));

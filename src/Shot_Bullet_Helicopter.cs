@@ -40,10 +40,10 @@ public class Shot_Bullet_Helicopter : MonoBehaviour
     IEnumerator GoBullet()
     {
         
-        GameObject BULLET = Instantiate(Bullet_1, transform.position, transform.rotation);
+        GameObject SpanBullet = Instantiate(Bullet_1, transform.position, transform.rotation);
         // Bullets start at the helicopter's own rotation. Aiming relies on a component that faces
         // the helicopter toward the player.
-        BULLET.GetComponent<Rigidbody>().AddForce(BULLET.transform.forward * Speed);
+        SpanBullet.GetComponent<Rigidbody>().AddForce(SpanBullet.transform.forward * Speed);
         FireTime = 1;
         yield return new WaitForSeconds(0.5f);
         FireTime = 0;

@@ -28,9 +28,9 @@ public class SplashHandle : MonoBehaviour {
 
 	IEnumerator BannerAdd() {
 		yield return new WaitForSeconds(0.5f);
-		GameObject Go = GameObject.Find ("Ads");
-		if (Go != null) {
-			GoogleMobileAdsDemoScript ads = Go.GetComponent<GoogleMobileAdsDemoScript> ();
+		GameObject Ads = GameObject.Find ("Ads");
+		if (Ads != null) {
+			GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript> ();
 			ads.ShowBannerAds ();
 		}
 	}

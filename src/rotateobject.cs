@@ -5,11 +5,11 @@ using UnityEngine;
 /// </summary>
 public class rotateobject : MonoBehaviour {
 
-	private float speed;
-	private float speed1;
+	private float yawSpeed;
+	private float pitchSpeed;
 	public Camera maincamera;
-	Rect myRect;
-	Rect myRect1;
+	Rect leftCorner;
+	Rect rightCorner;
     private float SPEED = 12f;
 
 	void OnGUI()
@@ -23,13 +23,13 @@ public class rotateobject : MonoBehaviour {
 
 		// Touches inside these two bottom-corner rectangles are ignored. On a 1920x1080 screen the
 		// left one is 384x360 and the right one is about 1129x270.
-		float screenWidth = Screen.width / 5f;  
-		float screenHeight = Screen.height / 3f; 
-		myRect = new Rect (0, Screen.height - screenHeight, screenWidth, screenHeight); 
+		float leftCornerWidth = Screen.width / 5f;  
+		float leftCornerHeight = Screen.height / 3f; 
+		leftCorner = new Rect (0, Screen.height - leftCornerHeight, leftCornerWidth, leftCornerHeight); 
 
-		float screenWidth1 = Screen.width / 1.7f;  
-		float screenHeight1 = Screen.height / 4f; 
-		myRect1 = new Rect (Screen.width - screenWidth1, Screen.height - screenHeight1, screenWidth1, screenHeight1); 
+		float rightCornerWidth = Screen.width / 1.7f;  
+		float rightCornerHeight = Screen.height / 4f; 
+		rightCorner = new Rect (Screen.width - rightCornerWidth, Screen.height - rightCornerHeight, rightCornerWidth, rightCornerHeight); 
 
 		if(Input.touchCount>0)
 		{
@@ -38,19 +38,19 @@ public class rotateobject : MonoBehaviour {
 				// Event.current is null outside OnGUI, so the touch itself is checked, its y turned to
 				// count from the top as the rectangles do.
 				Vector2 point = new Vector2 (Input.GetTouch (0).position.x, Screen.height - Input.GetTouch (0).position.y);
-				if (!myRect.Contains (point)
-				    && !myRect1.Contains (point))
+				if (!leftCorner.Contains (point)
+				    && !rightCorner.Contains (point))
 				    	{
 					Vector2 deltaPos = Input.GetTouch(0).deltaPosition;
 	                  if (maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15)
                       {
-                           speed = SPEED ;
-                           speed1 = SPEED;
+                           yawSpeed = SPEED ;
+                           pitchSpeed = SPEED;
                       }
                      else
                       {
-                           speed = SPEED;
-                           speed1 = SPEED;
+                           yawSpeed = SPEED;
+                           pitchSpeed = SPEED;
                       }
 					// A drag is scaled by frame time and then by SPEED 12. For example, a 50 px
 					// drag over a 0.02 s frame gives 50 * 0.02 * 12 = 12 degrees. Vertical drag is
@@ -58,7 +58,7 @@ public class rotateobject : MonoBehaviour {
 					deltaPos.y = deltaPos.y*Time.deltaTime;
 					deltaPos.x = deltaPos.x*Time.deltaTime;
                        
-					transform.Rotate(-deltaPos.y*speed1,deltaPos.x*speed,0);
+					transform.Rotate(-deltaPos.y*pitchSpeed,deltaPos.x*yawSpeed,0);
 				}
 			}
 		}
@@ -75,19 +75,19 @@ public class rotateobject : MonoBehaviour {
                           
                      if (maincamera.fieldOfView == 30 || maincamera.fieldOfView == 15)
                      {
-                     speed = SPEED;
-                     speed1 = SPEED;
+                     yawSpeed = SPEED;
+                     pitchSpeed = SPEED;
                      }
                     else
                      {
-                     speed = SPEED;
-                     speed1 = SPEED;
+                     yawSpeed = SPEED;
+                     pitchSpeed = SPEED;
 				    }
 
 					deltaPos.y = deltaPos.y*Time.deltaTime;
 					deltaPos.x = deltaPos.x*Time.deltaTime;
                               
-					transform.Rotate(-deltaPos.y*speed1,deltaPos.x*speed,0);
+					transform.Rotate(-deltaPos.y*pitchSpeed,deltaPos.x*yawSpeed,0);
 				}
 			}
 		}

@@ -76,7 +76,7 @@ public class Play_Area : MonoBehaviour {
 	/// Wave stage read by Check. 1 shows the wave-1 screen at once, 2 and 3 wait for the kill
 	/// target and then end the matching wave, and any other value (0 after wave 3) ends the level.
 	/// </summary>
-	private int L1 = 1;
+	private int Wave_Stage = 1;
 	
 	private float Small_Zombi_Man_DelayTime;
 	private float Small_Zombi_Girl_1_DelayTime;
@@ -101,7 +101,8 @@ public class Play_Area : MonoBehaviour {
 	/// <summary>
 	/// Called by Unity and also again by the wave and next-level buttons, so it must be safe to
 	/// re-run. It clears live enemies, resets the kill count and restarts the spawners for the
-	/// level now in "GRAND_LEVEL". L1, the R cursors and the health fill are not reset here.
+	/// level now in "GRAND_LEVEL". Wave_Stage, the R cursors and the health fill are not reset
+	/// here.
 	/// </summary>
 	void Start (){
 		// Volume is only raised when the sound setting is 1. With any other value it stays at
@@ -149,8 +150,8 @@ public class Play_Area : MonoBehaviour {
 		plan_Span = 0;
 		AI_Police_Span = 0;	
 
-		// The spawn setup must come before Check. With L1 == 1, Check shows the wave-1 screen
-		// right after the spawners have been started.
+		// The spawn setup must come before Check. With Wave_Stage == 1, Check shows the wave-1
+		// screen right after the spawners have been started.
 		this.First_Time_Call ();
 		this.Check ();
 
@@ -373,29 +374,29 @@ public class Play_Area : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Wave state machine. With L1 == 1 it starts wave 1 without looking at kills. Otherwise it
-	/// acts only when Kill equals the level's target exactly, so a count that has already gone past
-	/// the target does not end the wave. Targets: levels 1-3 use 20, level 4 uses 24, 5-8 use 28, 9
-	/// uses 30, 10 uses 28, 11 uses 30, 12-13 use 27, 14-17 use 28, 18-19 use 30, 20 uses 29 and
-	/// 21-23 use 30, 24 uses 18 and 25-30 use 30. A "GRAND_LEVEL" outside 1-30 matches no branch
-	/// and nothing starts.
+	/// Wave state machine. With Wave_Stage == 1 it starts wave 1 without looking at kills.
+	/// Otherwise it acts only when Kill equals the level's target exactly, so a count that has
+	/// already gone past the target does not end the wave. Targets: levels 1-3 use 20, level 4 uses
+	/// 24, 5-8 use 28, 9 uses 30, 10 uses 28, 11 uses 30, 12-13 use 27, 14-17 use 28, 18-19 use 30,
+	/// 20 uses 29 and 21-23 use 30, 24 uses 18 and 25-30 use 30. A "GRAND_LEVEL" outside 1-30
+	/// matches no branch and nothing starts.
 	/// </summary>
 	public void Check(){
 		if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 1) {
-			if (L1 == 1) {
+			if (Wave_Stage == 1) {
 				StartCoroutine ("Wave_1_Corotine");
 			} else {
-				// The kill target is tested before L1, so wave 2, wave 3 and the level end all
-				// need the same kill count in one Start-to-Check cycle.
+				// The kill target is tested before Wave_Stage, so wave 2, wave 3 and the level end
+				// all need the same kill count in one Start-to-Check cycle.
 				if (Kill == 20) {
-					if (L1 == 2) {
+					if (Wave_Stage == 2) {
 							StartCoroutine ("Wave_2_Corotine");
 					} else { 
-						if (L1 == 3) {
+						if (Wave_Stage == 3) {
 								StartCoroutine ("Wave_3_Corotine");
 						} else { 
-							// Reached when L1 is neither 1, 2 nor 3. Wave_3_Complet_Click sets L1
-							// to 0 to get here.
+							// Reached when Wave_Stage is neither 1, 2 nor 3. Wave_3_Complet_Click sets
+							// Wave_Stage to 0 to get here.
 							StartCoroutine ("LevelComplate_Corotine");
 						} 
 					}
@@ -403,14 +404,14 @@ public class Play_Area : MonoBehaviour {
 			}
 		} else {
 			if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 2) {
-				if (L1 == 1) {
+				if (Wave_Stage == 1) {
 					StartCoroutine ("Wave_1_Corotine");
 				} else {
 					if (Kill == 20) {
-						if (L1 == 2) {
+						if (Wave_Stage == 2) {
 								StartCoroutine ("Wave_2_Corotine");
 						} else { 
-							if (L1 == 3) {
+							if (Wave_Stage == 3) {
 									StartCoroutine ("Wave_3_Corotine");
 							} else { 
 								StartCoroutine ("LevelComplate_Corotine");
@@ -420,14 +421,14 @@ public class Play_Area : MonoBehaviour {
 				}
 			} else {
 				if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 3) {
-					if (L1 == 1) {
+					if (Wave_Stage == 1) {
 						StartCoroutine ("Wave_1_Corotine");
 					} else {
 						if (Kill == 20) {
-							if (L1 == 2) {
+							if (Wave_Stage == 2) {
 								StartCoroutine ("Wave_2_Corotine");
 							} else { 
-								if (L1 == 3) {
+								if (Wave_Stage == 3) {
 									StartCoroutine ("Wave_3_Corotine");
 								} else { 
 									StartCoroutine ("LevelComplate_Corotine");
@@ -437,15 +438,15 @@ public class Play_Area : MonoBehaviour {
 					}
 				} else {
 					if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 4) {
-						if (L1 == 1) {
+						if (Wave_Stage == 1) {
 							StartCoroutine ("Wave_1_Corotine");
 						} else {
 							// Level 4 is the only level with a target of 24.
 							if (Kill == 24) {
-								if (L1 == 2) {
+								if (Wave_Stage == 2) {
 									StartCoroutine ("Wave_2_Corotine");
 								} else { 
-									if (L1 == 3) {
+									if (Wave_Stage == 3) {
 										StartCoroutine ("Wave_3_Corotine");
 									} else { 
 										StartCoroutine ("LevelComplate_Corotine");
@@ -455,14 +456,14 @@ public class Play_Area : MonoBehaviour {
 						}
 					} else {
 						if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 5) {
-							if (L1 == 1) {
+							if (Wave_Stage == 1) {
 								StartCoroutine ("Wave_1_Corotine");
 							} else {
 								if (Kill == 28) {
-									if (L1 == 2) {
+									if (Wave_Stage == 2) {
 										StartCoroutine ("Wave_2_Corotine");
 									} else { 
-										if (L1 == 3) {
+										if (Wave_Stage == 3) {
 											StartCoroutine ("Wave_3_Corotine");
 										} else { 
 											StartCoroutine ("LevelComplate_Corotine");
@@ -472,14 +473,14 @@ public class Play_Area : MonoBehaviour {
 							}
 						} else {
 							if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 6) {
-								if (L1 == 1) {
+								if (Wave_Stage == 1) {
 									StartCoroutine ("Wave_1_Corotine");
 								} else {
 									if (Kill == 28) {
-										if (L1 == 2) {
+										if (Wave_Stage == 2) {
 											StartCoroutine ("Wave_2_Corotine");
 										} else { 
-											if (L1 == 3) {
+											if (Wave_Stage == 3) {
 												StartCoroutine ("Wave_3_Corotine");
 											} else { 
 												StartCoroutine ("LevelComplate_Corotine");
@@ -489,14 +490,14 @@ public class Play_Area : MonoBehaviour {
 								}
 							} else {
 								if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 7) {
-									if (L1 == 1) {
+									if (Wave_Stage == 1) {
 										StartCoroutine ("Wave_1_Corotine");
 									} else {
 										if (Kill == 28) {
-											if (L1 == 2) {
+											if (Wave_Stage == 2) {
 												StartCoroutine ("Wave_2_Corotine");
 											} else { 
-												if (L1 == 3) {
+												if (Wave_Stage == 3) {
 													StartCoroutine ("Wave_3_Corotine");
 												} else { 
 													
@@ -507,14 +508,14 @@ public class Play_Area : MonoBehaviour {
 									}
 								} else {
 									if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 8) {
-										if (L1 == 1) {
+										if (Wave_Stage == 1) {
 											StartCoroutine ("Wave_1_Corotine");
 										} else {
 											if (Kill == 28) {
-												if (L1 == 2) {
+												if (Wave_Stage == 2) {
 													StartCoroutine ("Wave_2_Corotine");
 												} else { 
-													if (L1 == 3) {
+													if (Wave_Stage == 3) {
 														StartCoroutine ("Wave_3_Corotine");
 													} else { 
 														
@@ -525,14 +526,14 @@ public class Play_Area : MonoBehaviour {
 										}
 									} else {
 										if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 9) {
-											if (L1 == 1) {
+											if (Wave_Stage == 1) {
 												StartCoroutine ("Wave_1_Corotine");
 											} else {
 												if (Kill == 30) {
-													if (L1 == 2) {
+													if (Wave_Stage == 2) {
 														StartCoroutine ("Wave_2_Corotine");
 													} else { 
-														if (L1 == 3) {
+														if (Wave_Stage == 3) {
 															StartCoroutine ("Wave_3_Corotine");
 														} else { 
 															
@@ -543,14 +544,14 @@ public class Play_Area : MonoBehaviour {
 											}
 										} else {
 											if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 10) {
-												if (L1 == 1) {
+												if (Wave_Stage == 1) {
 													StartCoroutine ("Wave_1_Corotine");
 												} else {
 													if (Kill == 28) {
-														if (L1 == 2) {
+														if (Wave_Stage == 2) {
 															StartCoroutine ("Wave_2_Corotine");
 														} else { 
-															if (L1 == 3) {
+															if (Wave_Stage == 3) {
 																StartCoroutine ("Wave_3_Corotine");
 															} else { 
 																
@@ -561,14 +562,14 @@ public class Play_Area : MonoBehaviour {
 												}
 											} else {
 												if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 11) {
-													if (L1 == 1) {
+													if (Wave_Stage == 1) {
 														StartCoroutine ("Wave_1_Corotine");
 													} else {
 														if (Kill == 30) {
-															if (L1 == 2) {
+															if (Wave_Stage == 2) {
 																StartCoroutine ("Wave_2_Corotine");
 															} else { 
-																if (L1 == 3) {
+																if (Wave_Stage == 3) {
 																	StartCoroutine ("Wave_3_Corotine");
 																} else { 
 																	
@@ -579,14 +580,14 @@ public class Play_Area : MonoBehaviour {
 													}
 												} else {
 													if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 12) {
-														if (L1 == 1) {
+														if (Wave_Stage == 1) {
 															StartCoroutine ("Wave_1_Corotine");
 														} else {
 															if (Kill == 27) {
-																if (L1 == 2) {
+																if (Wave_Stage == 2) {
 																	StartCoroutine ("Wave_2_Corotine");
 																} else { 
-																	if (L1 == 3) {
+																	if (Wave_Stage == 3) {
 																		StartCoroutine ("Wave_3_Corotine");
 																	} else { 
 																		
@@ -597,14 +598,14 @@ public class Play_Area : MonoBehaviour {
 														}
 													} else {														
 														if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 13) {
-															if (L1 == 1) {
+															if (Wave_Stage == 1) {
 																StartCoroutine ("Wave_1_Corotine");
 															} else {
 																if (Kill == 27) {
-																	if (L1 == 2) {
+																	if (Wave_Stage == 2) {
 																		StartCoroutine ("Wave_2_Corotine");
 																	} else { 
-																		if (L1 == 3) {
+																		if (Wave_Stage == 3) {
 																			StartCoroutine ("Wave_3_Corotine");
 																		} else { 
 																			
@@ -618,14 +619,14 @@ public class Play_Area : MonoBehaviour {
 															// and 18/19 below. Changing one of them changes the
 															// pair.
 															if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 14 || PlayerPrefs.GetInt ("GRAND_LEVEL") == 15) {
-																if (L1 == 1) {
+																if (Wave_Stage == 1) {
 																	StartCoroutine ("Wave_1_Corotine");
 																} else {
 																	if (Kill == 28) {
-																		if (L1 == 2) {
+																		if (Wave_Stage == 2) {
 																			StartCoroutine ("Wave_2_Corotine");
 																		} else { 
-																			if (L1 == 3) {
+																			if (Wave_Stage == 3) {
 																				StartCoroutine ("Wave_3_Corotine");
 																			} else { 
 																				
@@ -636,14 +637,14 @@ public class Play_Area : MonoBehaviour {
 																}
 															} else {
 																if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 16 || PlayerPrefs.GetInt ("GRAND_LEVEL") == 17) {
-																	if (L1 == 1) {
+																	if (Wave_Stage == 1) {
 																		StartCoroutine ("Wave_1_Corotine");
 																	} else {
 																		if (Kill == 28) {
-																			if (L1 == 2) {
+																			if (Wave_Stage == 2) {
 																				StartCoroutine ("Wave_2_Corotine");
 																			} else { 
-																				if (L1 == 3) {
+																				if (Wave_Stage == 3) {
 																					StartCoroutine ("Wave_3_Corotine");
 																				} else { 
 																					
@@ -654,14 +655,14 @@ public class Play_Area : MonoBehaviour {
 																	}
 																} else {
 																	if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 18 || PlayerPrefs.GetInt ("GRAND_LEVEL") == 19) {
-																		if (L1 == 1) {
+																		if (Wave_Stage == 1) {
 																			StartCoroutine ("Wave_1_Corotine");
 																		} else {
 																			if (Kill == 30) {
-																				if (L1 == 2) {
+																				if (Wave_Stage == 2) {
 																					StartCoroutine ("Wave_2_Corotine");
 																				} else { 
-																					if (L1 == 3) {
+																					if (Wave_Stage == 3) {
 																						StartCoroutine ("Wave_3_Corotine");
 																					} else { 
 																						
@@ -672,15 +673,15 @@ public class Play_Area : MonoBehaviour {
 																		}
 																	} else {
 																		if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 20) {
-																			if (L1 == 1) {
+																			if (Wave_Stage == 1) {
 																				StartCoroutine ("Wave_1_Corotine");
 																			} else {
 																				// Level 20 is the only level with a target of 29.
 																				if (Kill == 29) {
-																					if (L1 == 2) {
+																					if (Wave_Stage == 2) {
 																						StartCoroutine ("Wave_2_Corotine");
 																					} else { 
-																						if (L1 == 3) {
+																						if (Wave_Stage == 3) {
 																							StartCoroutine ("Wave_3_Corotine");
 																						} else { 
 																							
@@ -691,14 +692,14 @@ public class Play_Area : MonoBehaviour {
 																			}
 																		} else {
 																			if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 21) {
-																				if (L1 == 1) {
+																				if (Wave_Stage == 1) {
 																					StartCoroutine ("Wave_1_Corotine");
 																				} else {
 																					if (Kill == 30) {
-																						if (L1 == 2) {
+																						if (Wave_Stage == 2) {
 																							StartCoroutine ("Wave_2_Corotine");
 																						} else { 
-																							if (L1 == 3) {
+																							if (Wave_Stage == 3) {
 																								StartCoroutine ("Wave_3_Corotine");
 																							} else { 
 																								
@@ -709,14 +710,14 @@ public class Play_Area : MonoBehaviour {
 																				}
 																			} else {
 																				if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 22) {
-																					if (L1 == 1) {
+																					if (Wave_Stage == 1) {
 																						StartCoroutine ("Wave_1_Corotine");
 																					} else {
 																						if (Kill == 30) {
-																							if (L1 == 2) {
+																							if (Wave_Stage == 2) {
 																								StartCoroutine ("Wave_2_Corotine");
 																							} else { 
-																								if (L1 == 3) {
+																								if (Wave_Stage == 3) {
 																									StartCoroutine ("Wave_3_Corotine");
 																								} else { 
 																									
@@ -727,14 +728,14 @@ public class Play_Area : MonoBehaviour {
 																					}
 																				} else {
 																					if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 23) {
-																						if (L1 == 1) {
+																						if (Wave_Stage == 1) {
 																							StartCoroutine ("Wave_1_Corotine");
 																						} else {
 																							if (Kill == 30) {
-																								if (L1 == 2) {
+																								if (Wave_Stage == 2) {
 																									StartCoroutine ("Wave_2_Corotine");
 																								} else { 
-																									if (L1 == 3) {
+																									if (Wave_Stage == 3) {
 																										StartCoroutine ("Wave_3_Corotine");
 																									} else { 
 																										
@@ -745,14 +746,14 @@ public class Play_Area : MonoBehaviour {
 																						}
 																					} else {
 																						if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 24) {
-																							if (L1 == 1) {
+																							if (Wave_Stage == 1) {
 																								StartCoroutine ("Wave_1_Corotine");
 																							} else {
 																								if (Kill == 18) {
-																									if (L1 == 2) {
+																									if (Wave_Stage == 2) {
 																										StartCoroutine ("Wave_2_Corotine");
 																									} else { 
-																										if (L1 == 3) {
+																										if (Wave_Stage == 3) {
 																											StartCoroutine ("Wave_3_Corotine");
 																										} else { 
 																											
@@ -763,14 +764,14 @@ public class Play_Area : MonoBehaviour {
 																							}
 																						} else {
 																							if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 25) {
-																								if (L1 == 1) {
+																								if (Wave_Stage == 1) {
 																									StartCoroutine ("Wave_1_Corotine");
 																								} else {
 																									if (Kill == 30) {
-																										if (L1 == 2) {
+																										if (Wave_Stage == 2) {
 																											StartCoroutine ("Wave_2_Corotine");
 																										} else { 
-																											if (L1 == 3) {
+																											if (Wave_Stage == 3) {
 																												StartCoroutine ("Wave_3_Corotine");
 																											} else { 
 																												
@@ -781,14 +782,14 @@ public class Play_Area : MonoBehaviour {
 																								}
 																							} else {
 																								if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 26) {
-																									if (L1 == 1) {
+																									if (Wave_Stage == 1) {
 																										StartCoroutine ("Wave_1_Corotine");
 																									} else {
 																										if (Kill == 30) {
-																											if (L1 == 2) {
+																											if (Wave_Stage == 2) {
 																												StartCoroutine ("Wave_2_Corotine");
 																											} else { 
-																												if (L1 == 3) {
+																												if (Wave_Stage == 3) {
 																													StartCoroutine ("Wave_3_Corotine");
 																												} else { 
 																													
@@ -799,14 +800,14 @@ public class Play_Area : MonoBehaviour {
 																									}
 																								} else {
 																									if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 27) {
-																										if (L1 == 1) {
+																										if (Wave_Stage == 1) {
 																											StartCoroutine ("Wave_1_Corotine");
 																										} else {
 																											if (Kill == 30) {
-																												if (L1 == 2) {
+																												if (Wave_Stage == 2) {
 																													StartCoroutine ("Wave_2_Corotine");
 																												} else { 
-																													if (L1 == 3) {
+																													if (Wave_Stage == 3) {
 																														StartCoroutine ("Wave_3_Corotine");
 																													} else { 
 																														
@@ -817,14 +818,14 @@ public class Play_Area : MonoBehaviour {
 																										}
 																									} else {
 																										if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 28) {
-																											if (L1 == 1) {
+																											if (Wave_Stage == 1) {
 																												StartCoroutine ("Wave_1_Corotine");
 																											} else {
 																												if (Kill == 30) {
-																													if (L1 == 2) {
+																													if (Wave_Stage == 2) {
 																														StartCoroutine ("Wave_2_Corotine");
 																													} else { 
-																														if (L1 == 3) {
+																														if (Wave_Stage == 3) {
 																															StartCoroutine ("Wave_3_Corotine");
 																														} else { 
 																															
@@ -835,14 +836,14 @@ public class Play_Area : MonoBehaviour {
 																											}
 																										} else {
 																											if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 29) {
-																												if (L1 == 1) {
+																												if (Wave_Stage == 1) {
 																													StartCoroutine ("Wave_1_Corotine");
 																												} else {
 																													if (Kill == 30) {
-																														if (L1 == 2) {
+																														if (Wave_Stage == 2) {
 																															StartCoroutine ("Wave_2_Corotine");
 																														} else { 
-																															if (L1 == 3) {
+																															if (Wave_Stage == 3) {
 																																StartCoroutine ("Wave_3_Corotine");
 																															} else { 
 																																
@@ -853,14 +854,14 @@ public class Play_Area : MonoBehaviour {
 																												}
 																											} else {
 																												if (PlayerPrefs.GetInt ("GRAND_LEVEL") == 30) {
-																													if (L1 == 1) {
+																													if (Wave_Stage == 1) {
 																														StartCoroutine ("Wave_1_Corotine");
 																													} else {
 																														if (Kill == 30) {
-																															if (L1 == 2) {
+																															if (Wave_Stage == 2) {
 																																StartCoroutine ("Wave_2_Corotine");
 																															} else { 
-																																if (L1 == 3) {
+																																if (Wave_Stage == 3) {
 																																	StartCoroutine ("Wave_3_Corotine");
 																																} else { 
 																																	
@@ -948,7 +949,7 @@ public class Play_Area : MonoBehaviour {
 	/// going and no kill reset happens here.
 	/// </summary>
 	public void Wave_1_Complet_Click(){
-		L1 = 2;
+		Wave_Stage = 2;
 		GameObject S1 = GameObject.Find ("Scope");
 		S1.GetComponent<RawImage> ().enabled = true;
 		GameObject T1 = GameObject.Find ("Tranfarant_Image");
@@ -958,9 +959,9 @@ public class Play_Area : MonoBehaviour {
 	}
 
 	public void Wave_2_Complet_Click(){
-		// L1 must be set before Start, because Start calls Check, which reads L1. Start also
-		// restarts the spawners and resets Kill for the next wave.
-		L1 = 3;
+		// Wave_Stage must be set before Start, because Start calls Check, which reads Wave_Stage.
+		// Start also restarts the spawners and resets Kill for the next wave.
+		Wave_Stage = 3;
 		Start ();
 		GameObject S1 = GameObject.Find ("Scope");
 		S1.GetComponent<RawImage> ().enabled = true;
@@ -972,7 +973,7 @@ public class Play_Area : MonoBehaviour {
 
 	public void Wave_3_Complet_Click(){
 		// 0 sends the next Check to the level-complete branch once the kill target is met.
-		L1 = 0;
+		Wave_Stage = 0;
 		Start ();
 		GameObject S1 = GameObject.Find ("Scope");
 		S1.GetComponent<RawImage> ().enabled = true;
@@ -1050,13 +1051,13 @@ public class Play_Area : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Time must be restored before Start so the new spawn waits run. L1 = 1 makes Check show the
-	/// wave-1 screen, and the health reset gives full health for the star rating. "GRAND_LEVEL" was
-	/// already raised by LevelComplet, so Start sets up the next level.
+	/// Time must be restored before Start so the new spawn waits run. Wave_Stage = 1 makes Check
+	/// show the wave-1 screen, and the health reset gives full health for the star rating.
+	/// "GRAND_LEVEL" was already raised by LevelComplet, so Start sets up the next level.
 	/// </summary>
 	public void BT_Next_Level_Click(){		
 		Time.timeScale=1f;
-		L1 = 1;
+		Wave_Stage = 1;
 		Player_Blood_Image.fillAmount = 1f;
 		Start ();
 	}

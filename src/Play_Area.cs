@@ -113,8 +113,8 @@ public class Play_Area : MonoBehaviour {
 
 		// Leftover "ENEMY" objects from an earlier wave are removed before new spawners start, so
 		// they do not count toward the next kill target.
-		GameObject[] b = GameObject.FindGameObjectsWithTag ("ENEMY");
-		foreach (GameObject enemy in b) {
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag ("ENEMY");
+		foreach (GameObject enemy in enemies) {
 			Destroy (enemy);
 		}
 
@@ -122,8 +122,8 @@ public class Play_Area : MonoBehaviour {
 
 		// Assumes an object named "ForSound" with a BGSound component exists. Find returns null
 		// otherwise and the next line throws.
-		GameObject BG = GameObject.Find( "ForSound" );
-		BGSound backgroundSoundScript = BG.GetComponent<BGSound>();
+		GameObject ForSound = GameObject.Find( "ForSound" );
+		BGSound backgroundSoundScript = ForSound.GetComponent<BGSound>();
 		backgroundSoundScript.Splash_BG_Stop ();
 		backgroundSoundScript.Play_Area_BG_Play ();
 
@@ -166,9 +166,9 @@ public class Play_Area : MonoBehaviour {
 	/// </summary>
 	IEnumerator BannerAdd() {
 		yield return new WaitForSeconds(1.0f);
-		GameObject Go = GameObject.Find ("Ads");
-		if(Go){
-			GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript>();
+		GameObject Ads = GameObject.Find ("Ads");
+		if(Ads){
+			GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript>();
 		}
 	}
 
@@ -214,26 +214,26 @@ public class Play_Area : MonoBehaviour {
 		Application.LoadLevel ("Splash");
 
 
-		GameObject Go = GameObject.Find ("Ads");
-		if(Go){
-			GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript>();
-			BA.ShowIntersialGoogle ();
+		GameObject Ads = GameObject.Find ("Ads");
+		if(Ads){
+			GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript>();
+			ads.ShowIntersialGoogle ();
 		}
 	}
 
 	public void BT_RateUs_Click(){	
-		GameObject Go = GameObject.Find ("Ads");
-		if(Go){
-			GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript>();
-			BA.Rate_Us_BT();
+		GameObject Ads = GameObject.Find ("Ads");
+		if(Ads){
+			GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript>();
+			ads.Rate_Us_BT();
 		}
 	}
 
 	public void BT_More_Game_Click(){	
-		GameObject Go = GameObject.Find ("Ads");
-		if(Go){
-			GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript>();
-			BA.More_Game_BT();
+		GameObject Ads = GameObject.Find ("Ads");
+		if(Ads){
+			GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript>();
+			ads.More_Game_BT();
 		}
 	}
 
@@ -255,15 +255,15 @@ public class Play_Area : MonoBehaviour {
 		// Game over clears the enemies, mutes audio, shows the alert and freezes time. This stops
 		// all spawn coroutines and the PlayerHit timer.
 		if (Player_Blood_Image.fillAmount == 0) {			
-			GameObject[] b = GameObject.FindGameObjectsWithTag ("ENEMY");
-			foreach (GameObject enemy in b) {
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag ("ENEMY");
+			foreach (GameObject enemy in enemies) {
 				Destroy (enemy);
 			}
 
-			GameObject Go = GameObject.Find ("Ads");
-			if (Go) {
-				GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript> ();
-				BA.ShowIntersialGoogle ();
+			GameObject Ads = GameObject.Find ("Ads");
+			if (Ads) {
+				GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript> ();
+				ads.ShowIntersialGoogle ();
 			}
 			AudioListener.volume = 0;
 			this.Game_Over_Alert.enabled = true;
@@ -287,15 +287,15 @@ public class Play_Area : MonoBehaviour {
 		// game.
 		Player_Blood_Image.fillAmount = Player_Blood_Image.fillAmount - 0.5f;
 		if (Player_Blood_Image.fillAmount == 0) {			
-			GameObject[] b = GameObject.FindGameObjectsWithTag ("ENEMY");
-			foreach (GameObject enemy in b) {
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag ("ENEMY");
+			foreach (GameObject enemy in enemies) {
 				Destroy (enemy);
 			}
 
-			GameObject Go = GameObject.Find ("Ads");
-			if (Go) {
-				GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript> ();
-				BA.ShowIntersialGoogle ();
+			GameObject Ads = GameObject.Find ("Ads");
+			if (Ads) {
+				GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript> ();
+				ads.ShowIntersialGoogle ();
 			}
 			this.Game_Over_Alert.enabled = true;
 			Time.timeScale=0f;
@@ -315,15 +315,15 @@ public class Play_Area : MonoBehaviour {
 
 		Player_Blood_Image.fillAmount = Player_Blood_Image.fillAmount - 0.01f;
 		if (Player_Blood_Image.fillAmount == 0) {
-			GameObject[]	 b=GameObject.FindGameObjectsWithTag("ENEMY");
-			foreach(GameObject enemy in b)
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag("ENEMY");
+			foreach(GameObject enemy in enemies)
 			{
 				Destroy (enemy); 
 			}	
 
-			GameObject Go = GameObject.Find ("Ads");
-			GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript>();
-			BA.ShowIntersialGoogle ();
+			GameObject Ads = GameObject.Find ("Ads");
+			GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript>();
+			ads.ShowIntersialGoogle ();
 			this.Game_Over_Alert.enabled = true;
 			Time.timeScale=0f;
 		}
@@ -341,15 +341,15 @@ public class Play_Area : MonoBehaviour {
 
 		Player_Blood_Image.fillAmount = Player_Blood_Image.fillAmount - 0.01f;
 		if (Player_Blood_Image.fillAmount == 0) {
-			GameObject[]	 b=GameObject.FindGameObjectsWithTag("ENEMY");
-			foreach(GameObject enemy in b)
+			GameObject[] enemies = GameObject.FindGameObjectsWithTag("ENEMY");
+			foreach(GameObject enemy in enemies)
 			{
 				Destroy (enemy); 
 			}	
 
-			GameObject Go = GameObject.Find ("Ads");
-			GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript>();
-			BA.ShowIntersialGoogle ();
+			GameObject Ads = GameObject.Find ("Ads");
+			GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript>();
+			ads.ShowIntersialGoogle ();
 			this.Game_Over_Alert.enabled = true;
 			Time.timeScale=0f;
 		}
@@ -906,42 +906,42 @@ public class Play_Area : MonoBehaviour {
 	/// </summary>
 	IEnumerator Wave_1_Corotine () {
 		yield return new WaitForSeconds (0f);		
-		GameObject S1 = GameObject.Find ("Scope");
-		S1.GetComponent<RawImage> ().enabled = false;
-		GameObject T1 = GameObject.Find ("Tranfarant_Image");
-		T1.GetComponent<RawImage> ().enabled = true;
-		GameObject W1 = GameObject.Find ("BT_Wave_1_Complet");
-		W1.GetComponent<RawImage> ().enabled = true;
+		GameObject Scope = GameObject.Find ("Scope");
+		Scope.GetComponent<RawImage> ().enabled = false;
+		GameObject TransparentImage = GameObject.Find ("Tranfarant_Image");
+		TransparentImage.GetComponent<RawImage> ().enabled = true;
+		GameObject WaveButton = GameObject.Find ("BT_Wave_1_Complet");
+		WaveButton.GetComponent<RawImage> ().enabled = true;
 	}
 
 	IEnumerator Wave_2_Corotine () {
 		// Enemies are cleared at once, but the wave-2 screen only appears 2 s of scaled time
 		// later.
-		GameObject[] Ch = GameObject.FindGameObjectsWithTag ("ENEMY");
-		foreach (GameObject enemy in Ch) {
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag ("ENEMY");
+		foreach (GameObject enemy in enemies) {
 			Destroy (enemy);
 		}
 		yield return new WaitForSeconds (2f);		
-		GameObject S1 = GameObject.Find ("Scope");
-		S1.GetComponent<RawImage> ().enabled = false;
-		GameObject T1 = GameObject.Find ("Tranfarant_Image");
-		T1.GetComponent<RawImage> ().enabled = true;
-		GameObject W1 = GameObject.Find ("BT_Wave_2_Complet");
-		W1.GetComponent<RawImage> ().enabled = true;
+		GameObject Scope = GameObject.Find ("Scope");
+		Scope.GetComponent<RawImage> ().enabled = false;
+		GameObject TransparentImage = GameObject.Find ("Tranfarant_Image");
+		TransparentImage.GetComponent<RawImage> ().enabled = true;
+		GameObject WaveButton = GameObject.Find ("BT_Wave_2_Complet");
+		WaveButton.GetComponent<RawImage> ().enabled = true;
 	}
 
 	IEnumerator Wave_3_Corotine () {
-		GameObject[] Ch = GameObject.FindGameObjectsWithTag ("ENEMY");
-		foreach (GameObject enemy in Ch) {
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag ("ENEMY");
+		foreach (GameObject enemy in enemies) {
 			Destroy (enemy);
 		}
 		yield return new WaitForSeconds (2f);		
-		GameObject S1 = GameObject.Find ("Scope");
-		S1.GetComponent<RawImage> ().enabled = false;
-		GameObject T1 = GameObject.Find ("Tranfarant_Image");
-		T1.GetComponent<RawImage> ().enabled = true;
-		GameObject W1 = GameObject.Find ("BT_Wave_3_Complet");
-		W1.GetComponent<RawImage> ().enabled = true;
+		GameObject Scope = GameObject.Find ("Scope");
+		Scope.GetComponent<RawImage> ().enabled = false;
+		GameObject TransparentImage = GameObject.Find ("Tranfarant_Image");
+		TransparentImage.GetComponent<RawImage> ().enabled = true;
+		GameObject WaveButton = GameObject.Find ("BT_Wave_3_Complet");
+		WaveButton.GetComponent<RawImage> ().enabled = true;
 	}
 
 	/// <summary>
@@ -950,12 +950,12 @@ public class Play_Area : MonoBehaviour {
 	/// </summary>
 	public void Wave_1_Complet_Click(){
 		Wave_Stage = 2;
-		GameObject S1 = GameObject.Find ("Scope");
-		S1.GetComponent<RawImage> ().enabled = true;
-		GameObject T1 = GameObject.Find ("Tranfarant_Image");
-		T1.GetComponent<RawImage> ().enabled = false;
-		GameObject W1 = GameObject.Find ("BT_Wave_1_Complet");
-		W1.GetComponent<RawImage> ().enabled = false;
+		GameObject Scope = GameObject.Find ("Scope");
+		Scope.GetComponent<RawImage> ().enabled = true;
+		GameObject TransparentImage = GameObject.Find ("Tranfarant_Image");
+		TransparentImage.GetComponent<RawImage> ().enabled = false;
+		GameObject WaveButton = GameObject.Find ("BT_Wave_1_Complet");
+		WaveButton.GetComponent<RawImage> ().enabled = false;
 	}
 
 	public void Wave_2_Complet_Click(){
@@ -963,24 +963,24 @@ public class Play_Area : MonoBehaviour {
 		// Start also restarts the spawners and resets Kill for the next wave.
 		Wave_Stage = 3;
 		Start ();
-		GameObject S1 = GameObject.Find ("Scope");
-		S1.GetComponent<RawImage> ().enabled = true;
-		GameObject T1 = GameObject.Find ("Tranfarant_Image");
-		T1.GetComponent<RawImage> ().enabled = false;	
-		GameObject W1 = GameObject.Find ("BT_Wave_2_Complet");
-		W1.GetComponent<RawImage> ().enabled = false;
+		GameObject Scope = GameObject.Find ("Scope");
+		Scope.GetComponent<RawImage> ().enabled = true;
+		GameObject TransparentImage = GameObject.Find ("Tranfarant_Image");
+		TransparentImage.GetComponent<RawImage> ().enabled = false;	
+		GameObject WaveButton = GameObject.Find ("BT_Wave_2_Complet");
+		WaveButton.GetComponent<RawImage> ().enabled = false;
 	}
 
 	public void Wave_3_Complet_Click(){
 		// 0 sends the next Check to the level-complete branch once the kill target is met.
 		Wave_Stage = 0;
 		Start ();
-		GameObject S1 = GameObject.Find ("Scope");
-		S1.GetComponent<RawImage> ().enabled = true;
-		GameObject T1 = GameObject.Find ("Tranfarant_Image");
-		T1.GetComponent<RawImage> ().enabled = false;	
-		GameObject W1 = GameObject.Find ("BT_Wave_3_Complet");
-		W1.GetComponent<RawImage> ().enabled = false;
+		GameObject Scope = GameObject.Find ("Scope");
+		Scope.GetComponent<RawImage> ().enabled = true;
+		GameObject TransparentImage = GameObject.Find ("Tranfarant_Image");
+		TransparentImage.GetComponent<RawImage> ().enabled = false;	
+		GameObject WaveButton = GameObject.Find ("BT_Wave_3_Complet");
+		WaveButton.GetComponent<RawImage> ().enabled = false;
 	}
 
 	/// <summary>
@@ -990,8 +990,8 @@ public class Play_Area : MonoBehaviour {
 	/// StarTexture needs at least 4 entries.
 	/// </summary>
 	IEnumerator LevelComplate_Corotine () {
-		GameObject[] Ch = GameObject.FindGameObjectsWithTag ("ENEMY");
-		foreach (GameObject enemy in Ch) {
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag ("ENEMY");
+		foreach (GameObject enemy in enemies) {
 			Destroy (enemy);
 		}
 		yield return new WaitForSeconds (1f);	
@@ -1034,9 +1034,9 @@ public class Play_Area : MonoBehaviour {
 	/// leaves it at 6. At level 30 nothing is advanced and time is not frozen.
 	/// </summary>
 	public void LevelComplet() {
-		GameObject Go = GameObject.Find ("Ads");
-		GoogleMobileAdsDemoScript BA = Go.GetComponent<GoogleMobileAdsDemoScript>();
-		BA.ShowIntersialGoogle ();
+		GameObject Ads = GameObject.Find ("Ads");
+		GoogleMobileAdsDemoScript ads = Ads.GetComponent<GoogleMobileAdsDemoScript>();
+		ads.ShowIntersialGoogle ();
 		AudioListener.volume = 0;
 		this.Level_Complet_Alert.enabled = true;
 		int Level = PlayerPrefs.GetInt ("GRAND_LEVEL");

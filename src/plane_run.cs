@@ -65,9 +65,9 @@ public class plane_run : MonoBehaviour {
 				// GameObject.Find returns null when no such object exists.
 				if (WhoI == 1) 
 				{
-					GameObject objx = GameObject.Find ("fly(Clone)");
-					objx.transform.position = new Vector3 (-9.385501f, -17.3196f, -43.22631f);
-					objx.transform.rotation = Quaternion.Euler (4.881183f, 186.7067f, 2.677754f);
+					GameObject fly = GameObject.Find ("fly(Clone)");
+					fly.transform.position = new Vector3 (-9.385501f, -17.3196f, -43.22631f);
+					fly.transform.rotation = Quaternion.Euler (4.881183f, 186.7067f, 2.677754f);
 				}
 			}
 		} 
@@ -96,10 +96,10 @@ public class plane_run : MonoBehaviour {
 				// on the falling body is no second kill.
 				if (Pistol_to_Hit == 0 && animation) {
 					IsCompleteDeath = true;
-					GameObject objx = GameObject.Find ("Main Camera");
-					Play_Area scriptFile = objx.GetComponent<Play_Area> ();
-					scriptFile.Count ();
-					scriptFile.Check ();
+					GameObject MainCamera = GameObject.Find ("Main Camera");
+					Play_Area PlayArea = MainCamera.GetComponent<Play_Area> ();
+					PlayArea.Count ();
+					PlayArea.Check ();
 					animation = false;
 					StopCoroutine ("flying");
 					FlyingZombi_Animation.Stop ("Flying");
@@ -120,10 +120,10 @@ public class plane_run : MonoBehaviour {
 				Ak_47_to_Hit--;
 				if (Ak_47_to_Hit == 0 && animation) {
 					IsCompleteDeath = true;
-					GameObject objx = GameObject.Find ("Main Camera");
-					Play_Area scriptFile = objx.GetComponent<Play_Area> ();
-					scriptFile.Count ();
-					scriptFile.Check ();
+					GameObject MainCamera = GameObject.Find ("Main Camera");
+					Play_Area PlayArea = MainCamera.GetComponent<Play_Area> ();
+					PlayArea.Count ();
+					PlayArea.Check ();
 					animation = false;
 					StopCoroutine ("flying");
 					FlyingZombi_Animation.Stop ("Flying");
@@ -142,10 +142,10 @@ public class plane_run : MonoBehaviour {
 				Sniper_to_Hit--;
 				if (Sniper_to_Hit == 0 && animation) {
 					IsCompleteDeath = true;
-					GameObject objx = GameObject.Find ("Main Camera");
-					Play_Area scriptFile = objx.GetComponent<Play_Area> ();
-					scriptFile.Count ();
-					scriptFile.Check ();
+					GameObject MainCamera = GameObject.Find ("Main Camera");
+					Play_Area PlayArea = MainCamera.GetComponent<Play_Area> ();
+					PlayArea.Count ();
+					PlayArea.Check ();
 					animation = false;
 					StopCoroutine ("flying");
 					FlyingZombi_Animation.Stop ("Flying");
@@ -164,10 +164,10 @@ public class plane_run : MonoBehaviour {
 				Machine_to_Hit--;
 				if (Machine_to_Hit == 0 && animation) {
 					IsCompleteDeath = true;
-					GameObject objx = GameObject.Find ("Main Camera");
-					Play_Area scriptFile = objx.GetComponent<Play_Area> ();
-					scriptFile.Count ();
-					scriptFile.Check ();
+					GameObject MainCamera = GameObject.Find ("Main Camera");
+					Play_Area PlayArea = MainCamera.GetComponent<Play_Area> ();
+					PlayArea.Count ();
+					PlayArea.Check ();
 					animation = false;
 					StopCoroutine ("flying");
 					FlyingZombi_Animation.Stop ("Flying");

@@ -152,47 +152,47 @@ public class wanderai : MonoBehaviour {
 					// plays none.
 					if (WhoI == 1) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Small_Zombie_Man_SoundEffect ();
 					}
 					else if (WhoI == 2) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Girl_Zombi_1_Death_SoundEffect ();
 					}
 					else if (WhoI == 3) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Girl_Zombi_2_Death_SoundEffect ();
 					}
 					else if (WhoI == 4) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Medium_Zombi_Death_SoundEffect ();
 					}
 					else if (WhoI == 5) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Big_Zombi_Death_SoundEffect ();
 					}
 					else if (WhoI == 6) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Hulk_Zombi_Death_SoundEffect ();
 					}
 					
 					agent.speed = 0;
-					GameObject obj = GameObject.Find ("Main Camera");
-					Play_Area scriptFile2 = obj.GetComponent<Play_Area> ();
+					GameObject MainCamera = GameObject.Find ("Main Camera");
+					Play_Area PlayArea = MainCamera.GetComponent<Play_Area> ();
 					// Count is called before Check on every kill.
-					scriptFile2.Count ();
-					scriptFile2.Check ();
+					PlayArea.Count ();
+					PlayArea.Check ();
 					// Stops Update from replaying the attack and, whatever the gun, from setting a
 					// chase speed again, so the speed stays 0.
 					animation = false;
@@ -219,46 +219,46 @@ public class wanderai : MonoBehaviour {
 						gameObject.tag= "deadzombie";
 						if (WhoI == 1) 
 						{
-							GameObject objx = GameObject.Find ("ForSound");
-							BGSound scriptFile = objx.GetComponent<BGSound> ();
+							GameObject ForSound = GameObject.Find ("ForSound");
+							BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 							scriptFile.Small_Zombie_Man_SoundEffect ();
 						}
 						else if (WhoI == 2) 
 						{
-							GameObject objx = GameObject.Find ("ForSound");
-							BGSound scriptFile = objx.GetComponent<BGSound> ();
+							GameObject ForSound = GameObject.Find ("ForSound");
+							BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 							scriptFile.Girl_Zombi_1_Death_SoundEffect ();
 						}
 						else if (WhoI == 3) 
 						{
-							GameObject objx = GameObject.Find ("ForSound");
-							BGSound scriptFile = objx.GetComponent<BGSound> ();
+							GameObject ForSound = GameObject.Find ("ForSound");
+							BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 							scriptFile.Girl_Zombi_2_Death_SoundEffect ();
 						}
 						else if (WhoI == 4) 
 						{
-							GameObject objx = GameObject.Find ("ForSound");
-							BGSound scriptFile = objx.GetComponent<BGSound> ();
+							GameObject ForSound = GameObject.Find ("ForSound");
+							BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 							scriptFile.Medium_Zombi_Death_SoundEffect ();
 						}
 						else if (WhoI == 5) 
 						{
-							GameObject objx = GameObject.Find ("ForSound");
-							BGSound scriptFile = objx.GetComponent<BGSound> ();
+							GameObject ForSound = GameObject.Find ("ForSound");
+							BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 							scriptFile.Big_Zombi_Death_SoundEffect ();
 						}
 						else if (WhoI == 6) 
 						{
-							GameObject objx = GameObject.Find ("ForSound");
-							BGSound scriptFile = objx.GetComponent<BGSound> ();
+							GameObject ForSound = GameObject.Find ("ForSound");
+							BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 							scriptFile.Hulk_Zombi_Death_SoundEffect ();
 						}
 						
 						agent.speed = 0;
-						GameObject obj = GameObject.Find ("Main Camera");
-						Play_Area scriptFile2 = obj.GetComponent<Play_Area> ();
-						scriptFile2.Count ();
-						scriptFile2.Check ();
+						GameObject MainCamera = GameObject.Find ("Main Camera");
+						Play_Area PlayArea = MainCamera.GetComponent<Play_Area> ();
+						PlayArea.Count ();
+						PlayArea.Check ();
 						animation = false;
 						SpeedControl = false;
 						agent.speed = 0;
@@ -283,46 +283,46 @@ public class wanderai : MonoBehaviour {
 					gameObject.tag= "deadzombie";
 					if (WhoI == 1) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Small_Zombie_Man_SoundEffect ();
 					}
 					else if (WhoI == 2) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Girl_Zombi_1_Death_SoundEffect ();
 					}
 					else if (WhoI == 3) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Girl_Zombi_2_Death_SoundEffect ();
 					}
 					else if (WhoI == 4) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Medium_Zombi_Death_SoundEffect ();
 					}
 					else if (WhoI == 5) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Big_Zombi_Death_SoundEffect ();
 					}
 					else if (WhoI == 6) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Hulk_Zombi_Death_SoundEffect ();
 					}
 					
 					agent.speed = 0;
-					GameObject obj = GameObject.Find ("Main Camera");
-					Play_Area scriptFile2 = obj.GetComponent<Play_Area> ();
-					scriptFile2.Count ();
-					scriptFile2.Check ();
+					GameObject MainCamera = GameObject.Find ("Main Camera");
+					Play_Area PlayArea = MainCamera.GetComponent<Play_Area> ();
+					PlayArea.Count ();
+					PlayArea.Check ();
 					animation = false;
 					SpeedControl = false;
 					agent.speed = 0;
@@ -346,46 +346,46 @@ public class wanderai : MonoBehaviour {
 					gameObject.tag= "deadzombie";
 					if (WhoI == 1) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Small_Zombie_Man_SoundEffect ();
 					}
 					else if (WhoI == 2) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Girl_Zombi_1_Death_SoundEffect ();
 					}
 					else if (WhoI == 3) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Girl_Zombi_2_Death_SoundEffect ();
 					}
 					else if (WhoI == 4) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Medium_Zombi_Death_SoundEffect ();
 					}
 					else if (WhoI == 5) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Big_Zombi_Death_SoundEffect ();
 					}
 					else if (WhoI == 6) 
 					{
-						GameObject objx = GameObject.Find ("ForSound");
-						BGSound scriptFile = objx.GetComponent<BGSound> ();
+						GameObject ForSound = GameObject.Find ("ForSound");
+						BGSound scriptFile = ForSound.GetComponent<BGSound> ();
 						scriptFile.Hulk_Zombi_Death_SoundEffect ();
 					}
 					
 					agent.speed = 0;
-					GameObject obj = GameObject.Find ("Main Camera");
-					Play_Area scriptFile2 = obj.GetComponent<Play_Area> ();
-					scriptFile2.Count ();
-					scriptFile2.Check ();
+					GameObject MainCamera = GameObject.Find ("Main Camera");
+					Play_Area PlayArea = MainCamera.GetComponent<Play_Area> ();
+					PlayArea.Count ();
+					PlayArea.Check ();
 					animation = false;
 					SpeedControl = false;
 					agent.speed = 0;

@@ -9,7 +9,7 @@ using static Game;
 public class JobTests
 {
 	[Fact]
-	public void Job01_FirstStartTurnsSoundOnAndTheButtonFlipsIt()
+	public void FirstStartTurnsSoundOnAndTheButtonFlipsIt()
 	{
 		string printed = Run("Splash", "wait 0.02");
 		Assert.Equal(1, PlayerPrefs.GetInt("Zombi_Game_Sound"));
@@ -26,7 +26,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job02_SplashButtons()
+	public void SplashButtons()
 	{
 		Run("Splash", "wait 0.02");
 		Assert.Equal("sound: play BT_Sound\nurl: https://play.google.com/store/apps/developer?id=Example+Studio\n", Do("click BT_More_Games_Click"));
@@ -45,7 +45,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job03_BannerAfterHalfASecondHiddenOnTheShopAndAFailedLoadIsLogged()
+	public void BannerAfterHalfASecondHiddenOnTheShopAndAFailedLoadIsLogged()
 	{
 		Assert.DoesNotContain("ad: banner shown", Run("Splash", "wait 0.48"));
 		Assert.Contains("ad: banner shown", Do("wait 0.04"));
@@ -64,7 +64,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job04_WeaponScreen()
+	public void WeaponScreen()
 	{
 		Run("LevelChoose", "pref AK47_PURCHASE 1", "wait 0.02");
 		Assert.True(Object("Pistol_Model").activeSelf);
@@ -93,7 +93,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job05_BuyAWeapon()
+	public void BuyAWeapon()
 	{
 		Run("LevelChoose", "pref Total_Money 6000", "wait 0.02", "click ShotGunClick");
 		Assert.True(On("Conform_Canvas"));
@@ -115,7 +115,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job06_BuyAmmoAndTheLabels()
+	public void BuyAmmoAndTheLabels()
 	{
 		Run("LevelChoose", "pref Total_Money 250", "wait 0.02", "click PistolAmo", "wait 0.02");
 		Assert.Equal("150", Get<Text>("Total_Money").text);
@@ -127,7 +127,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job07_FreeCoins()
+	public void FreeCoins()
 	{
 		Run("LevelChoose", "wait 0.02");
 		Assert.Contains("ad: interstitial shown", Do("click EnableFreeCoinsBT"));
@@ -145,7 +145,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job08_LevelStart()
+	public void LevelStart()
 	{
 		string printed = Run("Play", "pref Zombi_Game_Sound 1", "pref GRAND_LEVEL 1", "wait 0.04");
 		Assert.Contains("sound: play Play_Area_BG_Sound", printed);
@@ -161,7 +161,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job09_WavesThenLevelCompleteThenTheNextLevel()
+	public void WavesThenLevelCompleteThenTheNextLevel()
 	{
 		Run("Play", "pref GRAND_LEVEL 1", "pref Map_1_Level_UnLock 1", "wait 0.04", "click Wave_1_Complet_Click", "click Change_Gun", "click Change_Gun", "click Change_Gun");
 		foreach (string screen in new[] { "BT_Wave_2_Complet", "BT_Wave_3_Complet" }) {
@@ -199,7 +199,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job10_DamageAndGameOver()
+	public void DamageAndGameOver()
 	{
 		Run("Play", "pref GRAND_LEVEL 1", "wait 0.02", "click Player_Blood");
 		Assert.Equal(0.96f, Get<Image>("Player_Blood").fillAmount, 4);
@@ -219,7 +219,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job11_PauseMenu()
+	public void PauseMenu()
 	{
 		Run("Play", "pref Zombi_Game_Sound 1", "wait 0.02", "click BT_Paush_Click");
 		Assert.True(On("Paush_Alert"));
@@ -240,7 +240,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job12_Guns()
+	public void Guns()
 	{
 		Run("Play", "pref Zombi_Game_Sound 1", "wait 0.02");
 		Assert.Equal(0, PlayerPrefs.GetInt("gun"));
@@ -262,7 +262,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job13_Scope()
+	public void Scope()
 	{
 		Run("Play", "wait 0.02", "click Normal_Scope");
 		Assert.Equal(40f, Get<Camera>("Main Camera").fieldOfView, 0);
@@ -286,7 +286,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job14_LookingRound()
+	public void LookingRound()
 	{
 		Run("Play", "wait 0.02", "touch 960 540 50 0", "wait 0.02");
 		Assert.Equal(12f, Object("Main Camera").transform.eulerAngles.y, 2);
@@ -297,7 +297,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job15_WalkingZombieChasesAttacksAndDies()
+	public void WalkingZombieChasesAttacksAndDies()
 	{
 		Run("Play", "pref Zombi_Game_Sound 1", "pref GRAND_LEVEL 1", "wait 0.04");
 		GameObject zombie = Object("Small_Zombi_Man(Clone)");
@@ -326,7 +326,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job16_FlyingZombieFliesInAttacksAndFalls()
+	public void FlyingZombieFliesInAttacksAndFalls()
 	{
 		Run("Play", "pref GRAND_LEVEL 16", "wait 0.02");
 		GameObject fly = Object("fly(Clone)");
@@ -356,7 +356,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job17_HelicopterFliesInFiresAndExplodes()
+	public void HelicopterFliesInFiresAndExplodes()
 	{
 		Run("Play", "wait 2");
 		GameObject helicopter = Object("Helicopter");
@@ -378,7 +378,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job18_RocketLauncher()
+	public void RocketLauncher()
 	{
 		Run("Play", "pref Map 3", "wait 0.02");
 		Transform launcher = Object("Rocket_Launcher").transform;
@@ -398,7 +398,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job19_CountdownAndTimeOut()
+	public void CountdownAndTimeOut()
 	{
 		Timer.timer = 300f;
 		Run("Timed", "wait 0.02");
@@ -414,7 +414,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job20_FanSpins()
+	public void FanSpins()
 	{
 		Run("Play", "wait 0.02");
 		Quaternion before = Object("Fan").transform.rotation;

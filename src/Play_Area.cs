@@ -242,11 +242,11 @@ public class Play_Area : MonoBehaviour {
 	/// </summary>
 	public void Player_Blood(){
 
-		GameObject DmImg = GameObject.Find ("Demage Player Image");
-		DmImg.GetComponent<RawImage>().enabled=true;
+		GameObject DamageImage = GameObject.Find ("Demage Player Image");
+		DamageImage.GetComponent<RawImage>().enabled=true;
 		// The overlay alpha is randomised between about one third and three quarters so repeated
 		// hits flash differently. PlayerHit hides it again after 0.5 s of scaled time.
-		DmImg.GetComponent<RawImage>().color = new Color(1.0F, 1.0F, 1.0F, UnityEngine.Random.Range(0.33333333F,0.74509803F));
+		DamageImage.GetComponent<RawImage>().color = new Color(1.0F, 1.0F, 1.0F, UnityEngine.Random.Range(0.33333333F,0.74509803F));
 		StartCoroutine("PlayerHit");
 
 		// Unity clamps Image.fillAmount to the range 0 to 1, so a hit that would go below zero
@@ -278,9 +278,9 @@ public class Play_Area : MonoBehaviour {
 	/// </summary>
 	public void Zombi_Attack(){
 
-		GameObject DmImg = GameObject.Find ("Demage Player Image");
-		DmImg.GetComponent<RawImage>().enabled=true;
-		DmImg.GetComponent<RawImage>().color = new Color(1.0F, 1.0F, 1.0F, UnityEngine.Random.Range(0.33333333F,0.74509803F));
+		GameObject DamageImage = GameObject.Find ("Demage Player Image");
+		DamageImage.GetComponent<RawImage>().enabled=true;
+		DamageImage.GetComponent<RawImage>().color = new Color(1.0F, 1.0F, 1.0F, UnityEngine.Random.Range(0.33333333F,0.74509803F));
 		StartCoroutine("PlayerHit");
 
 		// Subtracting from a value below 0.5 clamps to 0, so one hit at 0.3 health also ends the
@@ -308,9 +308,9 @@ public class Play_Area : MonoBehaviour {
 	/// </summary>
 	public void Helicopter_Fire(){
 
-		GameObject DmImg = GameObject.Find ("Demage Player Image");
-		DmImg.GetComponent<RawImage>().enabled=true;
-		DmImg.GetComponent<RawImage>().color = new Color(1.0F, 1.0F, 1.0F, UnityEngine.Random.Range(0.33333333F,0.74509803F));
+		GameObject DamageImage = GameObject.Find ("Demage Player Image");
+		DamageImage.GetComponent<RawImage>().enabled=true;
+		DamageImage.GetComponent<RawImage>().color = new Color(1.0F, 1.0F, 1.0F, UnityEngine.Random.Range(0.33333333F,0.74509803F));
 		StartCoroutine("PlayerHit");
 
 		Player_Blood_Image.fillAmount = Player_Blood_Image.fillAmount - 0.01f;
@@ -334,9 +334,9 @@ public class Play_Area : MonoBehaviour {
 	/// </summary>
 	public void AI_Police_Fire(){
 
-		GameObject DmImg = GameObject.Find ("Demage Player Image");
-		DmImg.GetComponent<RawImage>().enabled=true;
-		DmImg.GetComponent<RawImage>().color = new Color(1.0F, 1.0F, 1.0F, UnityEngine.Random.Range(0.33333333F,0.74509803F));
+		GameObject DamageImage = GameObject.Find ("Demage Player Image");
+		DamageImage.GetComponent<RawImage>().enabled=true;
+		DamageImage.GetComponent<RawImage>().color = new Color(1.0F, 1.0F, 1.0F, UnityEngine.Random.Range(0.33333333F,0.74509803F));
 		StartCoroutine("PlayerHit");
 
 		Player_Blood_Image.fillAmount = Player_Blood_Image.fillAmount - 0.01f;
@@ -360,8 +360,8 @@ public class Play_Area : MonoBehaviour {
 	/// </summary>
 	IEnumerator PlayerHit(){		
 		yield return new WaitForSeconds(0.5f);
-		GameObject Dm = GameObject.Find ("Demage Player Image");
-		Dm.GetComponent<RawImage> ().enabled = false;
+		GameObject DamageImage = GameObject.Find ("Demage Player Image");
+		DamageImage.GetComponent<RawImage> ().enabled = false;
 	}
 
 	/// <summary>
